@@ -1,0 +1,57 @@
+using UnityEngine;
+
+[System.Serializable]
+public class B3 : MonoBehaviour
+{
+
+    private GUITexture gui;
+    static public bool uc;
+
+    static B3 ()
+    {
+        uc = false;
+    }
+
+	 public void Start ()
+	 {
+		 gui = (GUITexture)GetComponent(typeof(GUITexture));
+	 }
+
+	public void Update ()
+	{
+
+		// Blue at 0 shows the selected state, at 0.5 the idle state; the tint is reapplied every
+		// frame.
+		if(uc==true){
+			float alpha1=0;
+			Color selectedColor = guiTexture.color;
+			selectedColor.b=alpha1;
+			guiTexture.color = selectedColor;
+		}
+
+		if(uc==false){
+			float alpha2=0.5f;
+			Color idleColor = guiTexture.color;
+			idleColor.b=alpha2;
+			guiTexture.color = idleColor;
+		}
+
+		if(GameObject.Find("B3").guiTexture.enabled==true){
+			Touch touch;
+			if (Input.touchCount > 0)
+			{
+				for(var i = 0; i < Input.touchCount; i++)
+				{
+					touch = Input.GetTouch (i);
+					if (touch.phase ==  TouchPhase.Ended  &&  guiTexture.HitTest( touch.position ))
+				  	{
+					  	// Selecting B3 clears B1's flag, so only one of the two stays selected.
+					  	uc=true; B1.ub=false;
+				  	}
+                                
+				}
+			}        
+		}
+
+	}
+}

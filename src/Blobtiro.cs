@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// A marker placed at the static posizione, with its height forced to 74.04.
+/// </summary>
+[Serializable]
+public class Blobtiro : MonoBehaviour
+{
+    private Transform myTransform;
+    [NonSerialized]
+    public static Vector3 posizione;
+
+    public virtual void Start() => myTransform = transform;
+
+    public virtual void Update()
+    {
+        // Whatever code sets posizione, its y is overwritten on the same frame.
+        myTransform.position = posizione;
+        float height = 74.04f;
+        Vector3 position = myTransform.position;
+        float newY;
+        position.y = newY = height;
+        Vector3 updated;
+        myTransform.position = updated = position;
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Picks hardg and clears the other three surface flags, so exactly one surface flag is true.
+/// </summary>
+public class Hardg : MonoBehaviour {
+
+	public static bool hardg = false; 							//control for hardg mode
+	public GameObject EMTransition;
+	
+	public IEnumerator OnClick () {
+		
+		var b = true;
+		
+		Clay.clay = false;											//break clay mode
+		Grass.grass = false;										//break grass mode
+		Hardb.hardb = false;										//break hardb mode
+		hardg = true;												//select hardg mode
+		
+		// Multiplayer waits five seconds and loads the connection scene without the transition or
+		// audio fade.
+		if(Menu2.multi == b) {										//multiplayer mode
+			
+			yield return new WaitForSeconds(5);						//wait...
+			Application.LoadLevel("Tennis Connection");				//load connection scene
+			
+		} else if(Exhibition.exhibition == false) {
+			EMTransition.gameObject.SetActive (true);
+			// Lerp moves the volume 1.5 times deltaTime of the remaining gap toward zero each
+			// frame; the loop ends below 0.1.
+			while (GameObject.FindGameObjectWithTag ("audio").audio.volume > 0.1f) {
+				GameObject.FindGameObjectWithTag ("audio").audio.volume = Mathf.Lerp(GameObject.FindGameObjectWithTag ("audio").audio.volume, 0, 1.5f*Time.deltaTime);
+				yield return null;
+			}
+			Application.LoadLevel("Tennis Tour");					//load single tournament mode
+		} else {
+			EMTransition.gameObject.SetActive (true);
+			while (GameObject.FindGameObjectWithTag ("audio").audio.volume > 0.1f) {
+				GameObject.FindGameObjectWithTag ("audio").audio.volume = Mathf.Lerp(GameObject.FindGameObjectWithTag ("audio").audio.volume, 0, 1.5f*Time.deltaTime);
+				yield return null;
+			}
+			Application.LoadLevel("Tennis Round");					//load single round-robin mode from exhibition
+		}
+		
+	}
+
+}

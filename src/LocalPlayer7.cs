@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class LocalPlayer7 : MonoBehaviour {
+
+    public void Awake () {
+        // Only exact "Italian" swaps the text; other languages keep the label's text.
+        if (Application.systemLanguage.ToString() == "Italian")
+            ((UILabel) GetComponent(typeof(UILabel))).text = "Gioca";
+    }
+
+    public void Main () {
+    }
+}

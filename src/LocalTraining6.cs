@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class LocalTraining6 : MonoBehaviour {
+
+    public void Awake () {
+        // The blank line between "\n\n" separates the joypad and gesture instructions.
+        if (Application.systemLanguage.ToString() == "Italian")
+            ((UILabel) GetComponent(typeof(UILabel))).text = "1. Joypad: Leva sinistra per correre.\nBottone Power per caricare il tiro.\n\n2. Gesto: Muovi il dito sullo schermo\nper correre e rilascia\nper caricare il tiro.";
+    }
+
+    public void Main () {
+    }
+}

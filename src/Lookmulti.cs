@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Lookmulti : MonoBehaviour {
+
+    public bool smooth = true;
+    public GameObject ball;
+    /// <summary>
+    /// At 1.5 this turns more slowly than the other Look scripts.
+    /// </summary>
+    public static float damping = 1.5f;
+
+    public void LateUpdate () {
+        // Stays the default quaternion until a ball is found.
+        Quaternion rotation = default(Quaternion);
+        if (smooth) {
+            if (ball == null)
+                ball = GameObject.Find("Ball(Clone)");
+            if (ball != null)
+                rotation = Quaternion.LookRotation(ball.transform.position - transform.position);
+            // Runs even while no ball is found, blending toward the default quaternion.
+            transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
+        }
+    }
+
+    public void Start () {
+        if (rigidbody)
+            rigidbody.freezeRotation = true;
+    }
+
+    public void Main () {
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Tutorialpannellojoy : MonoBehaviour {
+	
+
+	
+	public int offj;
+
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Tutorialpannelloswipe : MonoBehaviour {
+	
+	
+	
+	public int offf;
+
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections;
+
+public class Winnerm0 : MonoBehaviour {
+
+	public GUIStyle customButton;
+	
+	void Update ()
+	{
+	      // This starts a new coroutine every frame, so several copies can run the teardown at
+	      // once.
+	      StartCoroutine (victory());
+	}
+	
+	IEnumerator victory ()
+	{
+	    GameObject.Find ("Scoreboard").GetComponent<Scorem>().enabled = false;
+	    yield return new WaitForSeconds (2);
+		// Disconnect first with a 500 ms timeout. After that the networked players and ball are
+		// destroyed and the "Connect" object is removed before the menu loads.
+		Network.Disconnect(500);
+		Network.Destroy(GameObject.Find ("Player1m(Clone)"));
+		Network.Destroy(GameObject.Find ("Player0m(Clone)"));
+		Network.Destroy(GameObject.Find ("Ball(Clone)"));
+		Destroy (GameObject.Find ("Connect"));
+		Application.LoadLevel("Tennis Menu");
+	}
+
+
+}

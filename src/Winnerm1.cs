@@ -1,0 +1,29 @@
+using UnityEngine;
+using System.Collections;
+
+public class Winnerm1 : MonoBehaviour {
+
+	public GUIStyle customButton;
+	
+	void Update ()
+	{
+	      // This starts a new coroutine every frame, so several copies can run the teardown at
+	      // once.
+	      StartCoroutine (victory());
+	}
+	
+	IEnumerator victory ()
+	{
+	    GameObject.Find ("Scoreboard").GetComponent<Scorem>().enabled = false;
+	    yield return new WaitForSeconds (2);
+		// Identical teardown to Winnerm0: disconnect, destroy both players and the ball, remove
+		// "Connect", then load the menu.
+		Network.Disconnect(500);
+		Network.Destroy(GameObject.Find ("Player1m(Clone)"));
+		Network.Destroy(GameObject.Find ("Player0m(Clone)"));
+		Network.Destroy(GameObject.Find ("Ball(Clone)"));
+		Destroy (GameObject.Find ("Connect"));
+		Application.LoadLevel("Tennis Menu");
+	}
+
+}
