@@ -18,6 +18,7 @@ public class Arrowtour : MonoBehaviour
 
 	public void Update ()
 	{
+		select();
 		Touch touch;
 		if(GameObject.Find("Arrowtour").guiTexture.color.a>=0.5f && GameObject.Find("Arrowtour").guiTexture.enabled==true){
 			if (Input.touchCount > 0)
@@ -25,8 +26,8 @@ public class Arrowtour : MonoBehaviour
 				for(var i = 0; i < Input.touchCount; i++)
 				{
 					touch = Input.GetTouch (i);
-					// Only sets the flag; select performs the fade and must be called each frame
-					// to advance it.
+					// Only sets the flag; select, called at the top of each Update, performs the
+					// fade.
 					if (touch.phase ==  TouchPhase.Ended  &&  guiTexture.HitTest( touch.position )) fadingin = true;
 				}
 			}

@@ -10,6 +10,8 @@ public class Blobtiro : MonoBehaviour
     private Transform myTransform;
     [NonSerialized]
     public static Vector3 posizione;
+    [NonSerialized]
+    public static bool alluminato;
 
     public virtual void Start() => myTransform = transform;
 

@@ -149,28 +149,24 @@ public class Charge1 : MonoBehaviour
 	}
 	
 	public virtual IEnumerator bagher() {
-		while(true){
 	 		yield return new WaitForSeconds(0.05f);
-	 		
+	 		colpo(GetTrajectoryVelocitybagher(spawnTarget.position, obiettivo.position, lob, Physics.gravity), 1, audiobagher, true);
 	 		yield return new WaitForSeconds(0.05f);
 	 		
 	 		yield return new WaitForSeconds(1f);
-		}
 	}
 	
 	public virtual IEnumerator alzata() {
-		while(true){
 		 	yield return new WaitForSeconds(0.05f);
-		 	
+		 	colpo(GetTrajectoryVelocityalzata(spawnTarget.position, obiettivo.position, lob, Physics.gravity), 1, audioalzata, true);
 		 	yield return new WaitForSeconds(0.05f);
 		 	
 		 	yield return new WaitForSeconds(1f);
-		}
 	}
 	
 	public virtual IEnumerator tiro() {
 		yield return new WaitForSeconds(0.05f);
-		
+		colpo(GetTrajectoryVelocitytiro(spawnTarget.position, obiettivo.position, lob, Physics.gravity), 4, audioschiacciata, false);
 		yield return new WaitForSeconds(0.05f);
 		
 		yield return new WaitForSeconds(1f);
@@ -178,10 +174,46 @@ public class Charge1 : MonoBehaviour
 	
 	public virtual IEnumerator tuffo() {
 		yield return new WaitForSeconds(0.05f);
-		
+		colpo(GetTrajectoryVelocitytuffo(spawnTarget.position, obiettivo.position, lob, Physics.gravity), 4, audiobagher, false);
 		yield return new WaitForSeconds(0.05f);
 		
 		yield return new WaitForSeconds(1f);
+	}
+
+	/// <summary>
+	/// One hit, as serve() does it: the ball is stopped and sent off with the shot's velocity. A pass
+	/// (bump or set) goes to the teammate AIpl; a spike or a dive goes over the net to AI and AI1.
+	/// </summary>
+	public virtual void colpo(Vector3 velocity, int rotazione, AudioSource audioshot, bool passaggio) {
+		ball.rigidbody.velocity=Vector3.zero;
+		Effetto1.rotazione=rotazione;
+		startingVelocity=velocity;
+		ball.rigidbody.velocity=startingVelocity;
+		audioshot.Play();
+		
+		Interact.colpita1=true;
+		Interact.colpita0=false;
+		
+		AI.toccata=false;
+		AI1.toccata=false;
+		AIpl.toccata=false;
+		toccata=true;
+		
+		ricevi=false;
+		AIpl.ricevi=passaggio;
+		AI.ricevi=!passaggio;
+		AI1.ricevi=!passaggio;
+		
+		Bounce.toccocpu=0;
+		Bounce.toccogiocatore++;
+	}
+
+	/// <summary>
+	/// Distance to the bounce, kept each physics step as AIpl and AI1 keep theirs; AIpl reads it to
+	/// tell whether it or the player is nearer.
+	/// </summary>
+	public virtual void FixedUpdate(){
+		distancetiro=Vector3.Distance(posizionerimbalzo, transform.position);
 	}
 
 

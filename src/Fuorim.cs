@@ -109,7 +109,7 @@ public class Fuorim : MonoBehaviour {
 		
 		var M = true;
 		
-		Destroy (GameObject.FindGameObjectWithTag("Home").GetComponent<BackTennisMultiplayer>());	//break menu call
+		Destroy (GameObject.FindGameObjectWithTag("Home").GetComponent<Backm>());	//break menu call
 		yield return new WaitForSeconds (3);										//wait...
 		
 		//load serve level on multiplayer mode

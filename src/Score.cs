@@ -594,7 +594,8 @@ public class Score : MonoBehaviour
 		set03 = true;
 		}
 		
-		if(punti0>=21 || punti1>=21)
+		// Skipped once a clean win above has ended the set, so the set is counted once.
+		if((punti0>=21 || punti1>=21) && set02)
 		{
 			if(Mathf.Abs(punti0-punti1)==2)
 			{
@@ -667,7 +668,7 @@ public class Score : MonoBehaviour
 		}
 		
 		// This is the extended decider. From 15 on, a lead of exactly 2 wins, as in 17-15.
-		if(punti0>=15 || punti1>=15)
+		if((punti0>=15 || punti1>=15) && set03)
 		{
 			if(Mathf.Abs(punti0-punti1)==2)
 			{

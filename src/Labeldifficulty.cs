@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Difficulty saved as "Difficulty"; the computer players move only at 1.
+/// </summary>
+public class Labeldifficulty : MonoBehaviour {
+
+	public static int difficulty;
+
+}
