@@ -95,19 +95,24 @@ namespace UnityEngine
 
         public static void Quit() => quitRequested = true;
 
-        /// <summary>Keeps only the objects marked DontDestroyOnLoad and sends them OnLevelWasLoaded.</summary>
+        internal static string next;
+
+        /// <summary>At the end of the frame, keeps only the objects marked DontDestroyOnLoad and sends
+        /// them OnLevelWasLoaded.</summary>
         public static void LoadLevel(string name)
         {
-            int index = Array.IndexOf(levels, name);
-            if (index < 0)
-            {
+            if (Array.IndexOf(levels, name) < 0)
                 Console.Error.WriteLine($"Level '{name}' couldn't be loaded because it has not been added to the build settings.");
-                return;
-            }
+            else
+                next = name;
+        }
+
+        internal static void Load(string name)
+        {
             foreach (var go in GameObject.scene.ToArray()) if (!go.keep) Object.Destroy(go);
-            loadedLevel = index;
+            loadedLevel = Array.IndexOf(levels, name);
             loadedLevelName = name;
-            Host.Broadcast("OnLevelWasLoaded", index);
+            Host.Broadcast("OnLevelWasLoaded", loadedLevel);
         }
 
         /// <summary>Loads in a later frame, once allowSceneActivation is true.</summary>

@@ -37,6 +37,9 @@ namespace UnityEngine
                 op.isDone = true;
                 Application.LoadLevel(op.level);
             }
+            var level = Application.next;
+            Application.next = null;
+            if (level != null) Application.Load(level);
             Input.touches = new Touch[0];
             Input.mouseUp = false;
             Input.keysDown.Clear();
@@ -126,6 +129,7 @@ namespace UnityEngine
             Input.mouseUp = false;
             Input.keysDown.Clear();
             Application.loading.Clear();
+            Application.next = null;
             Application.loadedLevel = 0;
             Application.loadedLevelName = "";
             Application.quitRequested = false;
