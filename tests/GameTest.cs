@@ -94,6 +94,16 @@ public abstract class GameTest : IDisposable
         return start;
     }
 
+    /// <summary>Runs frames until the condition holds, at most for the given time.</summary>
+    protected static void Until(Func<bool> condition, float seconds)
+    {
+        for (float t = 0; !condition(); t += 1 / 60f)
+        {
+            Assert.True(t < seconds, "the rally did not move on in time");
+            Host.Frame();
+        }
+    }
+
     protected static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.01f) =>
         Assert.True(Vector3.Distance(expected, actual) < tolerance, $"expected {expected}, got {actual}");
 }
