@@ -97,9 +97,12 @@ namespace UnityEngine
 
         public static Object Instantiate(Object prefab, Vector3 position, Quaternion rotation, int group)
         {
+            // The copy's views belong to this peer before its Awake runs, as the view ID is set first.
+            var views = (prefab as GameObject ?? ((Component)prefab).gameObject).GetComponents<NetworkView>();
+            var owners = views.Select(v => v.owner).ToArray();
+            foreach (var view in views) view.owner = player;
             var copy = Object.Instantiate(prefab, position, rotation);
-            var go = copy as GameObject ?? ((Component)copy).gameObject;
-            foreach (var view in go.GetComponents<NetworkView>()) view.owner = player;
+            for (int i = 0; i < views.Length; i++) views[i].owner = owners[i];
             return copy;
         }
 
