@@ -85,13 +85,13 @@ public abstract class GameTest : IDisposable
     /// to the velocity before each position step.</summary>
     protected static Vector3 Fly(Vector3 start, Vector3 velocity, int steps)
     {
-        float dt = Time.fixedDeltaTime;
+        double dt = Time.fixedDeltaTime, x = start.x, y = start.y, z = start.z, vx = velocity.x, vy = velocity.y, vz = velocity.z;
         for (int i = 0; i < steps; i++)
         {
-            velocity += Physics.gravity * dt;
-            start += velocity * dt;
+            vx += Physics.gravity.x * dt; vy += Physics.gravity.y * dt; vz += Physics.gravity.z * dt;
+            x += vx * dt; y += vy * dt; z += vz * dt;
         }
-        return start;
+        return new Vector3((float)x, (float)y, (float)z);
     }
 
     /// <summary>Runs frames until the condition holds, at most for the given time.</summary>

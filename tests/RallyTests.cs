@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>J21 and J22: the rally.</summary>
 public class RallyTests : GameTest
 {
-    static int Steps(float seconds) => (int)Mathf.Ceil(seconds / Time.fixedDeltaTime);
+    static int Steps(float seconds) => (int)Math.Round(seconds / Time.fixedDeltaTime);
 
     /// <summary>The player in the serve scene, with the ball at its racquet.</summary>
     static Charge1 Player(string scene = "Tennis Single Serve1p")
