@@ -192,7 +192,7 @@ namespace UnityEngine
     /// <summary>Clips play until Stop; nothing ends them by itself, so the host plays that part.</summary>
     public class Animation : Behaviour
     {
-        readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         internal readonly List<string> queued = new List<string>();
         string playing;
 
@@ -226,8 +226,7 @@ namespace UnityEngine
         internal override Component CloneFor(GameObject owner)
         {
             var copy = (Animation)base.CloneFor(owner);
-            typeof(Animation).GetField(nameof(states), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(copy, new Dictionary<string, AnimationState>());
+            copy.states = new Dictionary<string, AnimationState>();
             return copy;
         }
     }

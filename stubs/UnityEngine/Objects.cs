@@ -232,7 +232,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
-        internal readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal List<Coroutine> coroutines = new List<Coroutine>();
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -260,7 +260,7 @@ namespace UnityEngine
         {
             var c = (MonoBehaviour)base.CloneFor(owner);
             c.awoken = c.started = false;
-            typeof(MonoBehaviour).GetField(nameof(coroutines), BindingFlags.Instance | BindingFlags.NonPublic).SetValue(c, new List<Coroutine>());
+            c.coroutines = new List<Coroutine>();
             return c;
         }
 
