@@ -94,6 +94,15 @@ public abstract class GameTest : IDisposable
         return new Vector3((float)x, (float)y, (float)z);
     }
 
+    /// <summary>Nothing loads until just before the given time, and the scene loads just after it.</summary>
+    protected static void LoadsAfter(float seconds, string scene)
+    {
+        Host.Run(seconds - 0.1f);
+        Assert.Equal("", Application.loadedLevelName);
+        Host.Run(0.2f);
+        Assert.Equal(scene, Application.loadedLevelName);
+    }
+
     /// <summary>Runs frames until the condition holds, at most for the given time.</summary>
     protected static void Until(Func<bool> condition, float seconds)
     {

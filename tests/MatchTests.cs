@@ -65,10 +65,7 @@ public class MatchTests : GameTest
         Assert.Null(GameObject.FindWithTag("Home").GetComponent<Back>());
         Enter("In0", ball);
         Assert.Equal(1, Dentro0.counter0);
-        Host.Run(2.9f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Single Serve0p", Application.loadedLevelName);
+        LoadsAfter(3f, "Tennis Single Serve0p");
     }
 
     [Fact]

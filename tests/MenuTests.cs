@@ -161,10 +161,7 @@ public class MenuTests : GameTest
         var arrow = Add<Arrowopt>("Arrowopt");
         arrow.EMTransition = Transition();
         Click(arrow);
-        Host.Run(0.9f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Menu", Application.loadedLevelName);
+        LoadsAfter(1f, "Tennis Menu");
 
         Host.Reset();
         var info = Add<Infoscript>("Infoscript");
@@ -270,10 +267,7 @@ public class MenuTests : GameTest
             Assert.Equal("", Application.loadedLevelName);
             Host.MouseUp(OnButton);
             Host.Frame();
-            Host.Run(0.2f);
-            Assert.Equal("", Application.loadedLevelName);
-            Host.Run(0.2f);
-            Assert.Equal(scene, Application.loadedLevelName);
+            LoadsAfter(0.3f, scene);
         }
     }
 
@@ -317,10 +311,7 @@ public class MenuTests : GameTest
         zone.gameObject.SendMessage("OnTriggerEnter", Ball());
         Assert.False(Interact.colpita0 || Interact.colpita1);
         Assert.True(Servizio.serve && Servizio0.serve);
-        Host.Run(1.9f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Help", Application.loadedLevelName);
+        LoadsAfter(2f, "Tennis Help");
 
         Host.Reset();
         Interact.colpita0 = true;

@@ -48,10 +48,7 @@ public class NetworkTests : GameTest
         start.EMTransition = Transition();
         Click(start);
         Assert.True(start.EMTransition.activeSelf);
-        Host.Run(0.2f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Connection Courts", Application.loadedLevelName);
+        LoadsAfter(0.3f, "Tennis Connection Courts");
         Assert.NotNull(GameObject.Find("Connect"));
 
         Clay.clay = true;
@@ -270,10 +267,7 @@ public class NetworkTests : GameTest
             var outs = Add<Fuorim>("Out");
             outs.StartCoroutine(outs.loadlevel());
             Assert.Null(GameObject.FindWithTag("Home").GetComponent<Backm>());
-            Host.Run(2.9f);
-            Assert.Equal("", Application.loadedLevelName);
-            Host.Run(0.2f);
-            Assert.Equal(scene, Application.loadedLevelName);
+            LoadsAfter(3f, scene);
         }
     }
 

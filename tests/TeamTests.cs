@@ -156,10 +156,7 @@ public class TeamTests : GameTest
         Assert.True(Quaternion.Angle(world.rotation, picker.place) < before / 10);
 
         Click(picker);
-        Host.Run(0.4f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Tour", Application.loadedLevelName);
+        LoadsAfter(0.5f, "Tennis Tour");
     }
 
     [Fact]
@@ -247,10 +244,7 @@ public class TeamTests : GameTest
         Assert.Equal("42", Text("labelrank"));
         Assert.True(image.GetComponent<UITexture>().enabled);
         Assert.Equal(new[] { false, false, false, true }, new[] { Clay.clay, Grass.grass, Hardb.hardb, Hardg.hardg });
-        Host.Run(5.9f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Round", Application.loadedLevelName);
+        LoadsAfter(6f, "Tennis Round");
     }
 
     [Fact]
@@ -276,10 +270,7 @@ public class TeamTests : GameTest
         TourScreen("Master");
         Host.Frame();
         Assert.Equal("Masters", Text("labeltour"));
-        Host.Run(6.9f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Round", Application.loadedLevelName);
+        LoadsAfter(7f, "Tennis Round");
     }
 
     static void Bracket()
@@ -374,9 +365,6 @@ public class TeamTests : GameTest
         Host.Reset();
         Menu2.multi = true;
         Click(Add<Grass>("Grass"));
-        Host.Run(4.9f);
-        Assert.Equal("", Application.loadedLevelName);
-        Host.Run(0.2f);
-        Assert.Equal("Tennis Connection", Application.loadedLevelName);
+        LoadsAfter(5f, "Tennis Connection");
     }
 }
