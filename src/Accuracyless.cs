@@ -21,6 +21,9 @@ public class Accuracyless : MonoBehaviour
 			// fill 0.5.
 			Abilitypoint.Accuracy=Abilitypoint.Accuracy-1;
 			((UISprite)energyBar.GetComponent(typeof(UISprite))).fillAmount = (Abilitypoint.Accuracy+Abilitypoint.Baseaccuracy)/100;
+			// Saved at once, so Abilitypoint.Awake loads the points as they were left.
+			PlayerPrefs.SetInt("AP",Abilitypoint.AP);
+			PlayerPrefs.SetFloat("Accuracy",Abilitypoint.Accuracy);
 
 		}
 

@@ -22,6 +22,9 @@ public class Accuracyplus : MonoBehaviour
 			// either button.
 			Abilitypoint.Accuracy=Abilitypoint.Accuracy+1;
 			((UISprite)energyBar.GetComponent(typeof(UISprite))).fillAmount = (Abilitypoint.Accuracy+Abilitypoint.Baseaccuracy)/100;
+			// Saved at once, so Abilitypoint.Awake loads the points as they were left.
+			PlayerPrefs.SetInt("AP",Abilitypoint.AP);
+			PlayerPrefs.SetFloat("Accuracy",Abilitypoint.Accuracy);
 		}
 
 

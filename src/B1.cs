@@ -10,5 +10,39 @@ public class B1 : MonoBehaviour
 
 	public void Update ()
 	{
+
+		// The mirror of B3: blue at 0 shows the selected state, at 0.5 the idle state.
+		if(ub==true){
+			float alpha1=0;
+			Color selectedColor = guiTexture.color;
+			selectedColor.b=alpha1;
+			guiTexture.color = selectedColor;
+		}
+
+		if(ub==false){
+			float alpha2=0.5f;
+			Color idleColor = guiTexture.color;
+			idleColor.b=alpha2;
+			guiTexture.color = idleColor;
+		}
+
+		if(GameObject.Find("B1").guiTexture.enabled==true){
+			Touch touch;
+			if (Input.touchCount > 0)
+			{
+				for(var i = 0; i < Input.touchCount; i++)
+				{
+					touch = Input.GetTouch (i);
+					if (touch.phase ==  TouchPhase.Ended  &&  guiTexture.HitTest( touch.position ))
+				  	{
+					  	// Selecting B1 clears B3's flag and makes the match one set long.
+					  	ub=true; B3.uc=false;
+					  	Labelsets.sets=1; PlayerPrefs.SetInt("Set",1);
+				  	}
+
+				}
+			}
+		}
+
 	}
 }

@@ -45,8 +45,10 @@ public class B3 : MonoBehaviour
 					touch = Input.GetTouch (i);
 					if (touch.phase ==  TouchPhase.Ended  &&  guiTexture.HitTest( touch.position ))
 				  	{
-					  	// Selecting B3 clears B1's flag, so only one of the two stays selected.
+					  	// Selecting B3 clears B1's flag, so only one of the two stays selected, and makes
+					  	// the match three sets long.
 					  	uc=true; B1.ub=false;
+					  	Labelsets.sets=3; PlayerPrefs.SetInt("Set",3);
 				  	}
                                 
 				}

@@ -340,6 +340,8 @@ Charge1m.anim1=0;
 /// </summary>
 public void Spawnplayer0 () {
 	Transform robjectPhysical = (Transform)Network.Instantiate(playerPrefab0, playerPrefab0.transform.position, playerPrefab0.transform.rotation, 0);
+// What is spawned here is kept through the match scene's load, as Connect keeps itself.
+DontDestroyOnLoad(robjectPhysical);
 start=false;
 
 }
@@ -348,6 +350,8 @@ public void Spawnplayer1 () {
 // The server creates the ball as well as its player, so exactly one networked ball exists.
 Transform robjectBall = (Transform)Network.Instantiate(ball, ball.transform.position, ball.transform.rotation, 0);
 	Transform robject1 = (Transform)Network.Instantiate(playerPrefab1, playerPrefab1.transform.position, playerPrefab1.transform.rotation, 0);
+DontDestroyOnLoad(robjectBall);
+DontDestroyOnLoad(robject1);
 
 start=false;
 }

@@ -23,6 +23,11 @@ public class Winner1 : MonoBehaviour {
         GameObject.FindGameObjectWithTag("Scoreboard").GetComponent<Score>().enabled =false;
      	yield return new WaitForSeconds (2);
      	
+     	// The match statics are reset as Back resets them, so the next match starts at 0-0.
+     	Dentro0.counter0=0;	Dentro1.counter1=0;
+     	Score.onservice = true; Score.punto0 = 0; Score.punto1 = 0; Score.setn0 = 0; Score.setn1 = 0;
+     	Score.set01 = true; Score.set02 = false; Score.set03 = false;
+     	
      	if (! Exhibition.exhibition) {
      	
      	// The checks go from highest to lowest so that each round matches only once.
@@ -31,6 +36,8 @@ public class Winner1 : MonoBehaviour {
      	// schedule. Any other round value starts no transition.
      	if (Worldcup.round==4){
      	   PlayerPrefs.SetInt("Round",5);
+     	   // The cup is won: its tournament shows as won in the picker.
+     	   PlayerPrefs.SetInt("spunta"+Tour.tour,1);
      	        StartCoroutine(worldchampion());
      	}
      	

@@ -124,7 +124,7 @@ public class Worldcup : MonoBehaviour
             // it.
             round = 1;
         }
-        // A Start with round 1 matches no branch, so it only reaches the final pairings4 call.
+        // A Start with round 1 matches no branch.
         // Rounds 2 to 4 each rebuild every earlier column from PlayerPrefs before drawing the new
         // one, because none of the flag textures survive a scene reload.
         if (round == 2)
@@ -494,8 +494,8 @@ public class Worldcup : MonoBehaviour
             ((UITexture)GameObject.FindGameObjectWithTag("Team41").GetComponent(typeof(UITexture))).enabled = true;
             ((UITexture)GameObject.FindGameObjectWithTag("Team42").GetComponent(typeof(UITexture))).enabled = true;
             // The last drawn column has two slots. Team41 takes the winner of Team31 and Team32,
-            // and Team42 takes the winner of Team33 and Team34. The pairings4 call after this
-            // block then pairs those two slots.
+            // and Team42 takes the winner of Team33 and Team34. The pairings4 call below then
+            // pairs those two slots.
             if (PlayerPrefs.GetString("teampl") == PlayerPrefs.GetString("Team31") || PlayerPrefs.GetString("teampl") == PlayerPrefs.GetString("Team32"))
             {
                 PlayerPrefs.SetString("Team41", PlayerPrefs.GetString("teampl"));
@@ -534,12 +534,10 @@ public class Worldcup : MonoBehaviour
                     PlayerPrefs.SetString("Team42", PlayerPrefs.GetString("Team34"));
                 }
             }
+            // Only the final pairs Team41 and Team42, so an earlier round keeps the teamop set by
+            // pairings1, 2 or 3 even when those slots still hold a past cup's final.
+            this.pairings4();
         }
-        // This call sits outside every round branch, so it runs on each Start after that round's
-        // own pairing. It only overwrites teamop when slot 41 or 42 holds the player's team. In
-        // earlier rounds those slots either hold no match or hold values from an earlier run, and
-        // then the teamop set by pairings1, 2 or 3 stays as it was.
-        this.pairings4();
     }
     /// <summary>
     /// This draws without replacement. Each call removes the drawn value, so the sixteen calls in

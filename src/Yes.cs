@@ -12,7 +12,7 @@ public class Yes : MonoBehaviour
 		
 		// Tour, Round and Rank are written back to starting values rather than deleted.
 		PlayerPrefs.SetInt("Tour",1);
-		PlayerPrefs.SetInt("Round",1);
+		PlayerPrefs.SetInt("Round",0);
 		PlayerPrefs.SetInt("Rank",100);
 		PlayerPrefs.DeleteKey("Player");
 		PlayerPrefs.DeleteKey("Outfit");

@@ -7,7 +7,7 @@ using Xunit;
 public class MatchTests : GameTest
 {
     /// <summary>The scoreboard with its winner screens off and its score stopped, and the Home button.</summary>
-    static GameObject Scoreboard()
+    internal static GameObject Scoreboard()
     {
         Add<Back>("Home").EMTransition = Transition();
         var board = Tagged("Scoreboard");
@@ -124,7 +124,7 @@ public class MatchTests : GameTest
         Assert.Equal("", Application.loadedLevelName);
     }
 
-    static Score ScoreScene()
+    internal static Score ScoreScene()
     {
         var board = Scoreboard();
         foreach (var tag in new[] { "1setplayer", "1setcpu", "punticpu", "puntiplayer", "nomeplayer", "nomecpu" }) Tagged(tag, typeof(UILabel));
@@ -137,7 +137,7 @@ public class MatchTests : GameTest
 
     static string Text(string tag) => GameObject.FindWithTag(tag).GetComponent<UILabel>().text;
 
-    static void Points(int computer, int player)
+    internal static void Points(int computer, int player)
     {
         Dentro0.counter0 = computer;
         Dentro1.counter1 = player;
@@ -145,9 +145,8 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J17_TheScoreboardStartsAndASetWonEndsAOneSetMatch()
+    public void J17_TheScoreboardStartsAndASetWonEndsAOneSetMatchOnAFreshProfile()
     {
-        PlayerPrefs.SetInt("Set", 1);
         PlayerPrefs.SetString("teampl", "1brasil");
         PlayerPrefs.SetString("teamop", "2croatia");
         PlayerPrefs.SetString("nomeplayer", "BRA");
@@ -272,6 +271,27 @@ public class MatchTests : GameTest
             Host.Run(4);
             Assert.Equal(saved, PlayerPrefs.GetInt("Round"));
             Assert.Equal(scene, Application.loadedLevelName);
+        }
+    }
+
+    [Fact]
+    public void J18_AfterAWonOrLostTourMatchTheNextMatchStartsAtNil()
+    {
+        foreach (var (computer, player, scene) in new[] { (12, 21, "Tennis Schedule"), (21, 12, "Tennis Menu") })
+        {
+            Host.Reset();
+            Worldcup.round = 1;
+            ScoreScene();
+            Music("Sound");
+            Points(computer, player);
+            Host.Run(4);
+            Assert.Equal(scene, Application.loadedLevelName);
+            var next = ScoreScene();
+            Host.Frame();
+            Assert.Equal(("0", "0", "[99ff00]0"), (Text("1setplayer"), Text("1setcpu"), Text("puntiplayer")));
+            Host.Frame();
+            Assert.False(next.GetComponent<Winner0>().enabled || next.GetComponent<Winner1>().enabled);
+            Assert.True(Score.set01);
         }
     }
 

@@ -111,6 +111,35 @@ public class MenuTests : GameTest
         Assert.Equal(0, b3.color.b);
     }
 
+    [Fact]
+    public void J2_B1AndB3SwitchTheChoiceAndTheNextMatchPlaysItsSets()
+    {
+        var b3 = Button("B3", typeof(B3)).guiTexture;
+        var b1 = Button("B1", typeof(B1)).guiTexture;
+        b1.pixelInset = new Rect(200, 0, 100, 100);
+        Host.Frame();
+        Assert.Equal((0f, 0.5f), (b1.color.b, b3.color.b));
+        foreach (var (at, sets) in new[] { (OnButton, 3), (new Vector2(250, 50), 1), (OnButton, 3) })
+        {
+            Host.Touch(at);
+            Host.Frame();
+            Host.Frame();
+            Assert.Equal((sets == 1, sets == 3), (B1.ub, B3.uc));
+            Assert.Equal((sets == 1 ? 0 : 0.5f, sets == 3 ? 0 : 0.5f), (b1.color.b, b3.color.b));
+            Assert.Equal((sets, sets), (Labelsets.sets, PlayerPrefs.GetInt("Set")));
+        }
+
+        // The game starts again with the choice saved: the next match plays three sets.
+        Labelsets.sets = 1;
+        Application.LoadLevel("Tennis Round");
+        Host.Frame();
+        var score = MatchTests.ScoreScene();
+        MatchTests.Points(19, 21);
+        Host.Frame();
+        Assert.Equal((3, 1), (Labelsets.sets, Score.setn1));
+        Assert.False(score.GetComponent<Winner1>().enabled);
+    }
+
     /// <summary>Clicks a screen button whose EMTransition is set and runs frames until its load.</summary>
     static GameObject Press<T>(float seconds = 3) where T : MonoBehaviour
     {

@@ -3,18 +3,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Keeps a spawned player or ball through scene loads, as the game's network prefabs do.</summary>
-public class Persistent : MonoBehaviour
-{
-    void Awake() => DontDestroyOnLoad(gameObject);
-}
-
 /// <summary>J23 to J26: multiplayer on the in-process network stand-in.</summary>
 public class NetworkTests : GameTest
 {
     static GameObject Prefab(string name, params Type[] components)
     {
-        var go = Tagged(name + "(Clone)", new[] { typeof(NetworkView), typeof(Persistent) }.Concat(components).ToArray());
+        var go = Tagged(name + "(Clone)", new[] { typeof(NetworkView) }.Concat(components).ToArray());
         go.name = name;
         return Host.Prefab(go);
     }
@@ -98,8 +92,10 @@ public class NetworkTests : GameTest
         Assert.NotNull(GameObject.FindWithTag("audio"));
 
         MasterServer.RegisterHost("First Person Tennis", "ServerName", "ServerDescription");
+        MasterServer.RegisterHost("First Person Tennis", "Second", "ServerDescription");
         Effetto.colpita0 = true;
         Click(join);
+        Assert.Single(GameObject.FindGameObjectsWithTag("Player0m(Clone)"));
         Assert.True(Network.isClient);
         Assert.Null(GameObject.FindWithTag("audio"));
         Assert.NotNull(Spawned("Player0m"));

@@ -226,12 +226,12 @@ public class RallyTests : GameTest
         Assert.True(crowd.crowd.volume < 1);
     }
 
-    /// <summary>The computer side: AI1 beside AI, at difficulty 1.</summary>
+    /// <summary>The computer side, AI1 and its partner AI, on a fresh profile (no difficulty saved).</summary>
     static AI1 Computer(Vector3 at, Vector3 other)
     {
-        PlayerPrefs.SetInt("Difficulty", 1);
         PlayerPrefs.SetFloat("attackop", 0.5f);
         Tagged("Male01", typeof(Animation));
+        Tagged("Male00", typeof(Animation));
         var ball = Ball();
         ball.transform.position = new Vector3(1945, 80, 2165);
         var ai1 = Add<AI1>("AI1");
@@ -240,10 +240,17 @@ public class RallyTests : GameTest
         ai1.spawnTarget = ball.transform;
         ai1.obiettivo = Point(1945, 74, 2170);
         ai1.audiobagher = ai1.audioalzata = ai1.audioschiacciata = Add<AudioSource>("ai1 sound");
-        Add<AI>("AI").transform.position = other;
+        var ai = Add<AI>("AI");
+        ai.transform.position = other;
+        ai.target = ball.gameObject;
+        ai.spawnTarget = ball.transform;
+        ai.obiettivo = ai1.obiettivo;
+        ai.audiobagher = ai.audioalzata = ai.audioschiacciata = ai1.audiobagher;
         Host.Frame();
         return ai1;
     }
+
+    static AI Partner() => GameObject.FindWithTag("AI").GetComponent<AI>();
 
     static void Bounces(Vector3 at)
     {
@@ -273,45 +280,79 @@ public class RallyTests : GameTest
         Assert.True(Vector3.Distance(ai1.transform.position, waiting) < before - 0.1f);
     }
 
-    [Fact]
-    public void J22_TheComputerBumpsSetsAndSpikesHandingTheLandingPointOn()
+    /// <summary>The pass flies to its point, and the partner is told to take it.</summary>
+    static void Passed(Transform ball, Vector3 point, Func<Vector3> partnersPoint, Func<bool> partnerTakes, int touches)
     {
-        var ai1 = Computer(new Vector3(1945, 75, 2160), new Vector3(1952, 75, 2150));
-        Bounces(new Vector3(1945, 74, 2160));
-        Host.Run(0.5f);
-        Assert.Equal(Vector3.zero, ai1.target.rigidbody.velocity);
-        ai1.spawnTarget.position = new Vector3(1945, 75, 2160.5f);
-        Host.Frame();
-        var pass = new Vector3(1947, 74, 2159);
-        Near(pass, Fly(ai1.spawnTarget.position, ai1.target.rigidbody.velocity, 90));
-        Assert.Equal(pass, AI.posizionepassaggio);
-        Assert.Equal(1, Bounce.toccocpu);
-        Assert.True(AI.ricevi && !AI1.ricevi && Interact.colpita0);
+        Near(point, Fly(ball.position, ball.rigidbody.velocity, 90));
+        Assert.Equal(point, partnersPoint());
+        Assert.True(partnerTakes() && Interact.colpita0);
+        Assert.Equal(touches, Bounce.toccocpu);
+    }
 
-        AI1.ricevi = true;
-        AI1.toccata = false;
-        AI1.posizionepassaggio = new Vector3(1945, 75, 2160);
-        Until(() => Bounce.toccocpu == 2, 2.5f);
-        Near(new Vector3(1947, 74, 2161), Fly(ai1.spawnTarget.position, ai1.target.rigidbody.velocity, 90));
-
-        AI1.ricevi = true;
-        AI1.toccata = false;
-        Until(() => Bounce.toccocpu == 3, 2.5f);
+    /// <summary>The spike goes over the net, and the player's side is told where it lands.</summary>
+    static void SpikedOver(Transform ball)
+    {
         var landing = Charge1.posizionerimbalzo;
         Assert.Equal(landing, AIpl.posizionerimbalzo);
         Assert.Equal(landing, Blobtiro.posizione);
-        Near(landing, Fly(ai1.spawnTarget.position, ai1.target.rigidbody.velocity, 50));
-        Assert.True(AIpl.ricevi && Charge1.ricevi && !AI.ricevi);
+        Assert.True(landing.z > 2165);
+        Near(landing, Fly(ball.position, ball.rigidbody.velocity, 50));
+        Assert.True(AIpl.ricevi && Charge1.ricevi && !AI.ricevi && !AI1.ricevi);
         Assert.Equal(3, Bounce.toccocpu);
         Assert.False(Blobtiro.alluminato);
         Host.Run(0.15f);
         Assert.True(Blobtiro.alluminato);
     }
 
+    [Fact]
+    public void J22_AI1BumpsToAIWhoSetsForAI1sSpikeOverTheNet()
+    {
+        var ai1 = Computer(new Vector3(1945, 75, 2160), new Vector3(1947, 75, 2157));
+        Bounces(new Vector3(1945, 74, 2160));
+        Host.Run(0.5f);
+        Assert.Equal(Vector3.zero, ai1.target.rigidbody.velocity);
+        ai1.spawnTarget.position = new Vector3(1945, 75, 2160.5f);
+        Host.Frame();
+        Passed(ai1.spawnTarget, new Vector3(1947, 74, 2159), () => AI.posizionepassaggio, () => AI.ricevi && !AI1.ricevi, 1);
+
+        Until(() => Bounce.toccocpu == 2, 2.5f);
+        Assert.True(GameObject.FindWithTag("Male00").animation.IsPlaying("set"));
+        Passed(ai1.spawnTarget, new Vector3(1943, 74, 2161), () => AI1.posizionepassaggio, () => AI1.ricevi && !AI.ricevi, 2);
+
+        Until(() => Bounce.toccocpu == 3, 2.5f);
+        SpikedOver(ai1.spawnTarget);
+    }
+
+    [Fact]
+    public void J22_AServeNearerAIIsBumpedByAISetByAI1AndSpikedByAI()
+    {
+        var ai1 = Computer(new Vector3(1943, 75, 2157), new Vector3(1947, 75, 2157));
+        var ai = Partner();
+        var bounce = new Vector3(1946, 74, 2159);
+        Bounces(bounce);
+        Bounce.pallaservizio = true;
+        float before = Vector3.Distance(ai.transform.position, bounce);
+        Host.Run(0.3f);
+        Assert.True(ai.sonovicino && !ai1.sonovicino);
+        Assert.True(Vector3.Distance(ai.transform.position, bounce) < before - 0.1f);
+        Assert.True(GameObject.FindWithTag("Male00").animation.IsPlaying("run"));
+        Until(() => AI.distancetiro <= 1.2f, 3);
+        ai.spawnTarget.position = ai.transform.position + new Vector3(0, 0, 0.5f);
+        Host.Frame();
+        Passed(ai.spawnTarget, new Vector3(1943, 74, 2159), () => AI1.posizionepassaggio, () => AI1.ricevi && !AI.ricevi, 1);
+        Near(new Vector3(1943, 75, 2157), ai1.transform.position);
+
+        Until(() => Bounce.toccocpu == 2, 2.5f);
+        Passed(ai.spawnTarget, new Vector3(1947, 74, 2161), () => AI.posizionepassaggio, () => AI.ricevi && !AI1.ricevi, 2);
+
+        Until(() => Bounce.toccocpu == 3, 2.5f);
+        Assert.True(GameObject.FindWithTag("Male00").animation.IsPlaying("spike"));
+        SpikedOver(ai.spawnTarget);
+    }
+
     /// <summary>The teammate AIpl beside the player.</summary>
     static AIpl Teammate(Vector3 at, Vector3 player)
     {
-        PlayerPrefs.SetInt("Difficulty", 1);
         Tagged("male2", typeof(Animation));
         var charge = Add<Charge1>("Player1", typeof(CharacterController), typeof(FirstPersonControl));
         charge.transform.position = player;

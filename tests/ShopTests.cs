@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -46,6 +47,21 @@ public class ShopTests : GameTest
     }
 
     [Fact]
+    public void J13_PointsSpentOrRefundedAreLoadedAgainByANewStart()
+    {
+        PlayerPrefs.SetInt("AP", 3);
+        var (plus, less, _, _) = AbilityScreen();
+        foreach (var (button, ap, accuracy) in new[] { (plus, 2, 1f), (plus, 1, 2f), ((Component)less, 2, 1f) })
+        {
+            Click(button);
+            Abilitypoint.AP = 10;
+            Abilitypoint.Accuracy = 0;
+            AbilityScreen();
+            Assert.Equal((ap, accuracy), (Abilitypoint.AP, Abilitypoint.Accuracy));
+        }
+    }
+
+    [Fact]
     public void J13_NoPointLeftOrNothingToGiveBackChangesNothing()
     {
         PlayerPrefs.SetInt("AP", 0);
@@ -84,10 +100,17 @@ public class ShopTests : GameTest
         Click(yes);
         foreach (var key in new[] { "Name", "Player", "Outfit", "AP", "APmax", "Accuracy", "Strength", "Speed", "Racpow", "Racacc", "spunta1", "spunta13" })
             Assert.False(PlayerPrefs.HasKey(key), key);
-        Assert.Equal((1, 1, 100), (PlayerPrefs.GetInt("Tour"), PlayerPrefs.GetInt("Round"), PlayerPrefs.GetInt("Rank")));
+        Assert.Equal((1, 0, 100), (PlayerPrefs.GetInt("Tour"), PlayerPrefs.GetInt("Round"), PlayerPrefs.GetInt("Rank")));
         Assert.Equal(2, PlayerPrefs.GetInt("Canbuy"));
         Assert.Equal((10, 10, 0f), (Abilitypoint.AP, Abilitypoint.APmax, Abilitypoint.Accuracy));
         Assert.False(yes.check.activeSelf);
+
+        // The next schedule draws a new cup.
+        PlayerPrefs.SetString("teampl", "7germany");
+        TeamTests.Bracket();
+        Host.Frame();
+        Assert.Equal(16, Enumerable.Range(1, 16).Select(i => PlayerPrefs.GetString("Team" + i)).Where(t => t != "").Distinct().Count());
+        Assert.NotEqual("", PlayerPrefs.GetString("teamop"));
     }
 
     [Fact]

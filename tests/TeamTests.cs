@@ -83,7 +83,7 @@ public class TeamTests : GameTest
         PlayerPrefs.SetString("teampl", "7germany");
         PlayerPrefs.SetString("teamop", "11japan");
         PlayerPrefs.SetString("teamplexh", "3france");
-        Round.turno = 3;
+        Worldcup.round = 3;
         Tour.tour = 6;
         var player = Add<Outfitpl>("player", typeof(Renderer));
         var opponent = Add<Outfitop>("opponent", typeof(Renderer));
@@ -99,7 +99,7 @@ public class TeamTests : GameTest
         Exhibition.exhibition = true;
         PlayerPrefs.SetString("teamplexh", "3france");
         PlayerPrefs.SetString("teamopexh", "spain");
-        Round.turno = 6;
+        Worldcup.round = 6;
         Tour.tour = 14;
         var kept = new Texture2D { name = "kept" };
         var objects = new[] { typeof(Outfitpl), typeof(Outfitop), typeof(Maglia), typeof(Bordi) }
@@ -187,17 +187,27 @@ public class TeamTests : GameTest
         Assert.Equal(new[] { true, false, false }, panels.Select(p => p.activeSelf));
     }
 
+    /// <summary>The win screen after the cup's final (round 4) of this tournament.</summary>
+    static void WinTheFinal(int tour)
+    {
+        Tour.tour = tour;
+        Worldcup.round = 4;
+        MatchTests.Scoreboard().GetComponent<Winner1>().enabled = true;
+        Music("Sound");
+        Host.Run(4);
+    }
+
     [Fact]
     public void J9_WonTournamentsAndLockedFinalsDoNotOpen()
     {
-        PlayerPrefs.SetInt("spunta5", 1);
+        WinTheFinal(5);
         Tournament.torneo = 5;
         var picker = Picker();
         Host.Frame();
         Assert.Equal("NGUI/Examples/Orc Skin", GameObject.FindWithTag("spunta").GetComponent<UITexture>().shader.name);
         Click(picker);
         Host.Run(1);
-        Assert.Equal("", Application.loadedLevelName);
+        Assert.Equal("Tennis Victory", Application.loadedLevelName);
         Assert.True(Tournament.fermapulsanti);
 
         Host.Reset();
@@ -212,7 +222,7 @@ public class TeamTests : GameTest
         Assert.False(picker.labelmaster.activeSelf);
 
         Host.Reset();
-        for (int i = 1; i <= 12; i++) PlayerPrefs.SetInt("spunta" + i, 1);
+        for (int i = 1; i <= 12; i++) WinTheFinal(i);
         Tournament.torneo = 13;
         picker = Picker();
         Host.Frame();
@@ -273,7 +283,7 @@ public class TeamTests : GameTest
         LoadsAfter(7f, "Tennis Round");
     }
 
-    static void Bracket()
+    internal static void Bracket()
     {
         var slots = Enumerable.Range(1, 16).Select(i => "Team" + i)
             .Concat(Enumerable.Range(21, 8).Select(i => "Team" + i)).Concat(Enumerable.Range(31, 4).Select(i => "Team" + i))
@@ -285,18 +295,25 @@ public class TeamTests : GameTest
     [Fact]
     public void J11_TheFirstRoundDrawsSixteenTeamsAndSetsThePlayersOpponent()
     {
-        PlayerPrefs.SetString("teampl", "7germany");
-        Bracket();
-        Host.Frame();
-        var drawn = Enumerable.Range(1, 16).Select(i => PlayerPrefs.GetString("Team" + i)).ToArray();
-        Assert.Equal(Teams.OrderBy(t => t), drawn.OrderBy(t => t));
-        Assert.Equal(drawn[5], GameObject.FindWithTag("Team6").GetComponent<UITexture>().mainTexture.name);
-        int slot = Array.IndexOf(drawn, "7germany");
-        string opponent = drawn[slot ^ 1];
-        Assert.Equal(opponent, PlayerPrefs.GetString("teamop"));
-        string[] codes = { "BRA", "CRO", "FRA", "ARG", "ESP", "NDL", "GER", "AUS", "COL", "POR", "JAP", "ENG", "ITA", "ROM", "USA", "RUS" };
-        Assert.Equal(codes[Array.IndexOf(Teams, opponent)], PlayerPrefs.GetString("nomecpu"));
-        Assert.Equal(1, Worldcup.round);
+        // A past cup's final stays saved; two different ones, so one of them is not this draw's pair.
+        foreach (var pastOpponent in new[] { "15usa", "16russia" })
+        {
+            Host.Reset();
+            PlayerPrefs.SetString("teampl", "7germany");
+            PlayerPrefs.SetString("Team41", "7germany");
+            PlayerPrefs.SetString("Team42", pastOpponent);
+            Bracket();
+            Host.Frame();
+            var drawn = Enumerable.Range(1, 16).Select(i => PlayerPrefs.GetString("Team" + i)).ToArray();
+            Assert.Equal(Teams.OrderBy(t => t), drawn.OrderBy(t => t));
+            Assert.Equal(drawn[5], GameObject.FindWithTag("Team6").GetComponent<UITexture>().mainTexture.name);
+            int slot = Array.IndexOf(drawn, "7germany");
+            string opponent = drawn[slot ^ 1];
+            Assert.Equal(opponent, PlayerPrefs.GetString("teamop"));
+            string[] codes = { "BRA", "CRO", "FRA", "ARG", "ESP", "NDL", "GER", "AUS", "COL", "POR", "JAP", "ENG", "ITA", "ROM", "USA", "RUS" };
+            Assert.Equal(codes[Array.IndexOf(Teams, opponent)], PlayerPrefs.GetString("nomecpu"));
+            Assert.Equal(1, Worldcup.round);
+        }
     }
 
     [Fact]

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum NetworkConnectionError { NoError }
+    public enum NetworkConnectionError { NoError = 0, AlreadyConnectedToAnotherServer = -1 }
 
     public struct NetworkPlayer
     {
@@ -83,6 +83,8 @@ namespace UnityEngine
 
         public static NetworkConnectionError Connect(HostData hostData)
         {
+            // A peer that is already a client or a server cannot connect to a second server.
+            if (isClient || isServer) return NetworkConnectionError.AlreadyConnectedToAnotherServer;
             isClient = true;
             player = new NetworkPlayer(++players);
             Host.Broadcast("OnConnectedToServer", null);
