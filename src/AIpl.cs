@@ -431,7 +431,7 @@ public partial class AIpl : MonoBehaviour
 
 	/// <summary>
 	/// The human player's controls are turned off for the length of the spike. tiro turns them back
-	/// on after its 0.5-second wait.
+	/// on after its 0.5-second wait, or they come back at once when the teammate missed the pass point.
 	/// </summary>
 	public virtual IEnumerator animtiro()
 	{
@@ -447,6 +447,11 @@ public partial class AIpl : MonoBehaviour
 			male2.animation.CrossFade("spike");
 			yield return new WaitForSeconds(0.5f);
 			StartCoroutine(tiro());
+		}
+		else
+		{
+			((Charge1)player1.GetComponent(typeof(Charge1))).enabled = true;
+			((FirstPersonControl)player1.GetComponent(typeof(FirstPersonControl))).enabled = true;
 		}
 	}
 

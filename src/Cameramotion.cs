@@ -37,15 +37,15 @@ public class Cameramotion : MonoBehaviour {
 	}
 
 	public void Update () {
-		// Both conditions can start Stop in the same frame; Destroy at the end of Stop ends
-		// further Update calls.
+		// Stop starts once: it turns this script off, and its fade runs on until Destroy.
 		if(!animation.isPlaying)
 			this.StartCoroutine(Stop());
-		if(Input.GetMouseButtonUp(0))
+		else if(Input.GetMouseButtonUp(0))
 			this.StartCoroutine(Stop());
 	}
 
 	public  IEnumerator Stop () {
+		enabled=false;
 		gamecontroller.active=true;
 		iconastop.active=true;
 		(GameObject.FindGameObjectWithTag("Pause").GetComponent(typeof(Pause)) as Pause).enabled=true;

@@ -37,11 +37,11 @@ public void Clientbutton(){
 	if (MasterServer.PollHostList().Length > 0)
 		hostData = MasterServer.PollHostList();
 	
- // Connect is tried for every host found; with no hosts, hostData stays null and nothing happens.
+ // Hosts are tried in turn until one connects; with no hosts, hostData stays null and nothing happens.
  if (hostData != null)
 	{
 		for (var i = 0; i < hostData.Length; i++)
-			Network.Connect(hostData[i]);
+			if (Network.Connect(hostData[i]) == NetworkConnectionError.NoError) break;
 	}	
 }
 public void IPbutton(){
@@ -91,8 +91,7 @@ public void stopmovementonserve0 (){
       if (GameObject.FindWithTag("Ball(Clone)")!=null){
 		GameObject.FindWithTag("Ball(Clone)").rigidbody.useGravity=false;
 		GameObject.FindWithTag("Ball(Clone)").rigidbody.velocity=Vector3.zero;
-		// An all-zero quaternion is assigned as given, not the identity rotation.
-		GameObject.FindWithTag("Ball(Clone)").rigidbody.rotation=new Quaternion(0,0,0,0);
+		GameObject.FindWithTag("Ball(Clone)").rigidbody.rotation=Quaternion.identity;
 		}
 		
 		
@@ -134,7 +133,7 @@ public	void stopmovementonserve1 (){
       if (GameObject.FindWithTag("Ball(Clone)")!=null){
 		GameObject.FindWithTag("Ball(Clone)").rigidbody.useGravity=false;
 		GameObject.FindWithTag("Ball(Clone)").rigidbody.velocity=Vector3.zero;
-		GameObject.FindWithTag("Ball(Clone)").rigidbody.rotation=new Quaternion(0,0,0,0);
+		GameObject.FindWithTag("Ball(Clone)").rigidbody.rotation=Quaternion.identity;
 		}
 	
 		

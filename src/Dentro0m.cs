@@ -109,6 +109,7 @@ rimbalzo=0;
 					foreach (GameObject o in outs) (o.GetComponent("Collider") as Collider).enabled=true;}
 					
 				if (Network.isClient==true){
+				yield return new WaitForSeconds (2);
 				(GameObject.FindWithTag("Player0m(Clone)").GetComponent("Charge0m") as Behaviour).enabled=true;
 				(GameObject.FindWithTag("Player0m(Clone)").GetComponent("Lookmulti") as Behaviour).enabled=true;
 				Servizio0m.lancio=1;

@@ -11,14 +11,14 @@ public class Lookmulti : MonoBehaviour {
     public static float damping = 1.5f;
 
     public void LateUpdate () {
-        // Stays the default quaternion until a ball is found.
-        Quaternion rotation = default(Quaternion);
+        // Keeps the current rotation until a ball is found.
+        Quaternion rotation = transform.rotation;
         if (smooth) {
             if (ball == null)
                 ball = GameObject.Find("Ball(Clone)");
             if (ball != null)
                 rotation = Quaternion.LookRotation(ball.transform.position - transform.position);
-            // Runs even while no ball is found, blending toward the default quaternion.
+            // Runs even while no ball is found, blending toward the current rotation.
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damping);
         }
     }

@@ -46,10 +46,11 @@ PlayerPrefs.SetInt("Rank",1);
 
 
 /// <summary>
-/// This starts a new coroutine on every frame, not just once. Each one rewrites the labels and
-/// later activates the transition and loads the scene.
+/// Runs once: the script turns itself off, and the coroutine writes the labels, then activates the
+/// transition and loads the scene.
 /// </summary>
 public void Update () {
+enabled = false;
 StartCoroutine(tournament());
 
 }

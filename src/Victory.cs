@@ -21,6 +21,8 @@ public class Victory : MonoBehaviour
  IEnumerator Press ()
  {
          if (!Exhibition.exhibition) {
+         	// Turned off so a second click starts no second load and fade.
+         	enabled=false;
          	Worldcup.round=0;
         	PlayerPrefs.SetInt("Round",0);
 		EMTransition.gameObject.SetActive(true);

@@ -7,8 +7,8 @@ public class Winnerm1 : MonoBehaviour {
 	
 	void Update ()
 	{
-	      // This starts a new coroutine every frame, so several copies can run the teardown at
-	      // once.
+	      // Runs once: the script turns itself off and the teardown coroutine goes on alone.
+	      enabled = false;
 	      StartCoroutine (victory());
 	}
 	

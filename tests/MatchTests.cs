@@ -313,6 +313,8 @@ public class MatchTests : GameTest
         Host.Frame();
         Assert.Equal(0, Worldcup.round);
         Assert.Equal(0, PlayerPrefs.GetInt("Round"));
+        Host.Run(0.5f);
+        Host.MouseUp(OnButton);
         Host.Run(3);
         Assert.Equal("Tennis Menu", Application.loadedLevelName);
     }
@@ -418,7 +420,9 @@ public class MatchTests : GameTest
         Assert.True(GameObject.FindWithTag("Pause").GetComponent<Pause>().enabled);
         Assert.False(Joystick1.pressed);
         Assert.False(animation.isPlaying);
-        Host.Run(3);
+        Host.Run(0.5f);
+        Assert.True(intro.intromovie.volume > 0.3f);
+        Host.Run(2.5f);
         Assert.True(intro.intromovie.volume < 0.1f);
         Assert.True(Cameramotion.stopfilm);
         Assert.True(intro.crowd.isPlaying);

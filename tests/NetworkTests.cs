@@ -119,8 +119,10 @@ public class NetworkTests : GameTest
         var ball = Spawned("Ball");
         var player = Spawned("Player1m");
         ball.rigidbody.velocity = new Vector3(1, 2, 3);
+        ball.rigidbody.rotation = new Quaternion(0, 1, 0, 0);
         player.GetComponent<Servizio1m>().enabled = false;
         connect.gameObject.SendMessage("OnLevelWasLoaded", 8);
+        Assert.Equal(Quaternion.identity, ball.rigidbody.rotation);
         Assert.True(player.GetComponent<Servizio1m>().enabled);
         Assert.Equal(new Vector3(1946.18f, 74.89603f, 2175.4f), ball.transform.position);
         Assert.Equal(new Vector3(1946.18f, 75f, 2176.5f), player.transform.position);
@@ -128,7 +130,9 @@ public class NetworkTests : GameTest
         Assert.Equal(Vector3.zero, ball.rigidbody.velocity);
         Assert.False(player.collider.enabled);
 
+        ball.rigidbody.rotation = new Quaternion(0, 1, 0, 0);
         connect.gameObject.SendMessage("OnLevelWasLoaded", 9);
+        Assert.Equal(Quaternion.identity, ball.rigidbody.rotation);
         Assert.False(player.GetComponent<Servizio1m>().enabled);
         Assert.Equal(new Vector3(1946.142f, 74.89603f, 2150.4f), ball.transform.position);
         Assert.Equal(new Vector3(1942.219f, 75f, 2176.5f), player.transform.position);
@@ -314,9 +318,9 @@ public class NetworkTests : GameTest
             connect.Spawnplayer0();
             var board = new GameObject("Scoreboard");
             var score = board.AddComponent<Scorem>();
-            board.AddComponent(winner);
+            var script = (Behaviour)board.AddComponent(winner);
             Host.Frame();
-            Assert.False(score.enabled);
+            Assert.False(score.enabled || script.enabled);
             Host.Run(1.9f);
             Assert.True(Network.isServer);
             Host.Run(0.2f);

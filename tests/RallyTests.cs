@@ -420,5 +420,15 @@ public class RallyTests : GameTest
         Assert.True(AI.ricevi && AI1.ricevi && !Charge1.ricevi);
         Host.Run(0.55f);
         Assert.True(player.GetComponent<Charge1>().enabled && player.GetComponent<FirstPersonControl>().enabled);
+
+        Host.Reset();
+        aipl = Teammate(new Vector3(1945, 75, 2166), new Vector3(1950, 75, 2175));
+        player = GameObject.FindWithTag("Player1");
+        Bounce.toccogiocatore = 2;
+        AIpl.ricevi = true;
+        AIpl.posizionepassaggio = new Vector3(1935, 75, 2150);
+        Host.Run(1.05f);
+        Assert.True(player.GetComponent<Charge1>().enabled && player.GetComponent<FirstPersonControl>().enabled);
+        Assert.Equal(Vector3.zero, aipl.target.rigidbody.velocity);
     }
 }
