@@ -88,12 +88,10 @@ public class Charge1 : MonoBehaviour
 	}
 	
 	public virtual void animbagher(){
-		bool trua=true;
-
 		Look1.target=GameObject.FindGameObjectWithTag("Ball");
 		prontoaltirobagher=true;
 		// Hits are played only when a shot was chosen and the player is not in free movement.
-		if(tiroselezionato==trua && !character.enabled){
+		if(tiroselezionato==true && !character.enabled){
 			stopidle=true;
 			male1.animation.CrossFade("bump2");
 			// Bounce.toccogiocatore counts this side's touches and picks the move: 0 bumps, 1
@@ -110,11 +108,10 @@ public class Charge1 : MonoBehaviour
 	
 	public virtual IEnumerator animalzata() {
 
-		bool trua=true;
 		Look1.target=GameObject.FindGameObjectWithTag("Ball");
 		prontoaltiroalzata=true;
 		yield return new WaitForSeconds(1);
-		if(tiroselezionato==trua && !character.enabled){
+		if(tiroselezionato==true && !character.enabled){
 			stopidle=true;
 			male1.animation.CrossFade("set");
 			yield return new WaitForSeconds(0.55f);
@@ -129,12 +126,10 @@ public class Charge1 : MonoBehaviour
 	}
 	
 	public virtual IEnumerator animtiro() {
-		bool trua=true;
-
 			Look1.target=GameObject.FindGameObjectWithTag("In1");
 			prontoaltirospike=true;
 			yield return new WaitForSeconds(1);
-			if(tiroselezionato==trua && !character.enabled){
+			if(tiroselezionato==true && !character.enabled){
 				stopidle=true;
 				male1.animation["spike"].speed=1.5f;
 				male1.animation.CrossFade("spike");

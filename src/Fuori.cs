@@ -46,12 +46,10 @@ public partial class Fuori : MonoBehaviour {
 	/// </summary>
 	public void OnTriggerEnter (Collider other) {
 	
-		bool on = true;
-		
 		if(other.tag == "Ball" && ballstop == false) {
 			// Both flags are checked separately, so if both are true one landing runs both
 			// branches' scoring.
-			if(Interact.colpita0 == on) {				//first service
+			if(Interact.colpita0 == true) {				//first service
 				
 				audio1.Play();							//play first sound
 				audio2.Play();							//play second sound
@@ -76,7 +74,7 @@ public partial class Fuori : MonoBehaviour {
 				   scoreboard.GetComponent<Winner1>().enabled == false) StartCoroutine(loadlevel());
 			} 
 			
-			if(Interact.colpita1 == on) {				//second service
+			if(Interact.colpita1 == true) {				//second service
 				
 				audio1.Play();							//play first sound
 				audio2.Play();							//play second sound
@@ -108,8 +106,6 @@ public partial class Fuori : MonoBehaviour {
 	/// </summary>
 	public IEnumerator loadlevel () {
 		
-		var M = true;
-		
 		Destroy(GameObject.FindGameObjectWithTag("Home").GetComponent<Back>());	//break menu call
 		yield return new WaitForSeconds(3);										//wait...
 		
@@ -118,7 +114,7 @@ public partial class Fuori : MonoBehaviour {
 		//for first serve player1 and for second serve player0
 		if(scoreboard.GetComponent<Winner0>().enabled == false && 
 		   scoreboard.GetComponent<Winner1>().enabled == false) 
-			if(Score.onservice == M) Application.LoadLevel("Tennis Single Serve1p"); 
+			if(Score.onservice == true) Application.LoadLevel("Tennis Single Serve1p"); 
 			else Application.LoadLevel("Tennis Single Serve0p");
 		
 	}

@@ -107,15 +107,13 @@ public class Fuorim : MonoBehaviour {
 	/// </summary>
 	public IEnumerator loadlevel () {
 		
-		var M = true;
-		
 		Destroy (GameObject.FindGameObjectWithTag("Home").GetComponent<Backm>());	//break menu call
 		yield return new WaitForSeconds (3);										//wait...
 		
 		//load serve level on multiplayer mode
 		//for first serve player1 and for second serve player0
 
-		if(Score.onservice == M) Application.LoadLevel("Round Multiplayer Serve1"); 
+		if(Score.onservice == true) Application.LoadLevel("Round Multiplayer Serve1"); 
 		else Application.LoadLevel("Round Multiplayer Serve0");
 		
 	}

@@ -25,13 +25,11 @@ public class Go : MonoBehaviour {
 	/// </summary>
 	public void Update () {
 		
-		var b = true;
-		
 		select();																//start select function
 
 		//if fadingin option is set to true select the right mode for the player
 		if(GameObject.Find("Go").guiTexture.color.a >= 0.5f && 
-		   GameObject.Find("Go").guiTexture.enabled == b && 
+		   GameObject.Find("Go").guiTexture.enabled == true && 
 		   Input.touchCount > 0)
 		{
 			for (var i = 0; i < Input.touchCount; i++) {						//check for touch input
@@ -48,10 +46,8 @@ public class Go : MonoBehaviour {
 
 	public void select() {
 		
-		var b = true;
-		
 		//Menu is working properly and the player has select tournament mode
-		if(fadingin == b) {
+		if(fadingin == true) {
 			
 			var a = 0;
 			Color c;
@@ -90,7 +86,7 @@ public class Go : MonoBehaviour {
 			}
 		}
 		//Menu is not working correctly and the player has select tournament mode
-		if(fadingout == b) {
+		if(fadingout == true) {
 			
 			var a = 0.5f;
 			Color c;

@@ -11,8 +11,6 @@ public class Grass : MonoBehaviour {
 
 	public IEnumerator OnClick () {
 		
-		var b = true;
-		
 		Clay.clay = false;											//break clay mode
 		grass = true;												//select grass mode
 		Hardb.hardb = false;										//break hardb mode
@@ -20,7 +18,7 @@ public class Grass : MonoBehaviour {
 		
 		// Multiplayer waits five seconds and loads the connection scene without the transition or
 		// audio fade.
-		if(Menu2.multi == b) {										//multiplayer mode
+		if(Menu2.multi == true) {										//multiplayer mode
 			
 			yield return new WaitForSeconds(5);						//wait...
 			Application.LoadLevel("Tennis Connection");				//load connction menu

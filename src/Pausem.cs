@@ -15,7 +15,6 @@ Changecameraview();
 
 public virtual void Update ()
 {
-bool cameraview1 = true;
 if (Input.touchCount > 0)
 	{
 		for (int i = 0; i < Input.touchCount; i++)
@@ -27,7 +26,7 @@ if (Input.touchCount > 0)
 			if(guiTexture.HitTest(touch.position)){
 			// Each tapped touch that ends on the button flips between the inside view (true) and
 			// the view from above (false). Two touches ending in the same frame flip it twice.
-			if(cameraview  == cameraview1 )
+			if(cameraview  == true )
 				cameraview = false;
 			else cameraview = true;
 			Changecameraview();
@@ -38,9 +37,8 @@ if (Input.touchCount > 0)
 }
 
 public virtual void Changecameraview (){
-  bool cameraview1 = true;
 //Vista da dentro
-if(cameraview == cameraview1){	
+if(cameraview == true){	
 // The server drives player 1's objects and the client drives player 0's. A peer that is neither,
 // such as one offline, changes nothing.
 if(Network.isServer){

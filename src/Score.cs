@@ -447,9 +447,6 @@ public class Score : MonoBehaviour
 	virtual public void Update ()
 	{
 		
-		// This only stands for true in the flag tests below.
-		bool a = true;
-		
 		// Labelsets.sets is compared against 1 or 3 here. One set needs 1 win and three sets need
 		// 2 wins. The winner component stays enabled on every frame after that.
 		if(Labelsets.sets==1 && setn1==1)
@@ -466,7 +463,7 @@ public class Score : MonoBehaviour
 		
 		// SET 1 //
 		
-		if(set01==a && set02==false && set03==false)
+		if(set01==true && set02==false && set03==false)
 		{
 		// Only the set whose flag is true is evaluated, so the counters are checked against a
 		// single target per frame.
@@ -475,12 +472,12 @@ public class Score : MonoBehaviour
 		
 		// SET 2 //
 		
-		if(set01==false && set02==a && set03==false)
+		if(set01==false && set02==true && set03==false)
 			set2();
 		
 		// SET 3 //
 		
-		if(set01==false && set02==false && set03==a)
+		if(set01==false && set02==false && set03==true)
 		{
 		set3();
 		}

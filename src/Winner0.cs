@@ -13,7 +13,6 @@ public class Winner0 : MonoBehaviour {
 	 /// </summary>
 	 IEnumerator Start ()
      {
-        bool start = true;
         Destroy(GameObject.FindGameObjectWithTag("Home").GetComponent<Back>());
         labellose.active = true;
         // Only an Italian system language gets the Italian text. Every other language falls back
@@ -52,9 +51,9 @@ public class Winner0 : MonoBehaviour {
 	op.allowSceneActivation = true;
       }
      	
-     	// This branch is the same reset and fade for exhibition matches. Since start is always
-     	// true, it runs exactly when the branch above does not.
-     	if (Exhibition.exhibition==start) {
+     	// This branch is the same reset and fade for exhibition matches, so it runs exactly when
+     	// the branch above does not.
+     	if (Exhibition.exhibition==true) {
      	Worldcup.round=0;
         PlayerPrefs.SetInt("Round",0);
 	EMTransition.gameObject.SetActive(true);

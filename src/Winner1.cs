@@ -13,7 +13,6 @@ public class Winner1 : MonoBehaviour {
 	 /// </summary>
 	 IEnumerator Start ()
      {
-        bool start = true;
         Destroy(GameObject.FindGameObjectWithTag("Home").GetComponent<Back>());
         labelwin.active = true;
         if (Application.systemLanguage.ToString()=="Italian")
@@ -60,7 +59,7 @@ public class Winner1 : MonoBehaviour {
      	
      	// An exhibition win does not advance any tournament and returns to the menu with the saved
      	// round at 0.
-     	if (Exhibition.exhibition==start) {
+     	if (Exhibition.exhibition==true) {
      	PlayerPrefs.SetInt("Round",0);
 
 	EMTransition.gameObject.SetActive(true);
