@@ -37,10 +37,9 @@ public class Arrowtour : MonoBehaviour
 	public void select ()
 	{
 		if(fadingin==true){
-			float alpha=0;
 			Color ownColor = guiTexture.color;
 			// Zeroing blue marks the arrow as pressed.
-			ownColor.b=alpha;
+			ownColor.b=0;
 			guiTexture.color = ownColor;
 
 			Color newGameColor = GameObject.Find("New Game").guiTexture.color;

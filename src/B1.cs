@@ -13,16 +13,14 @@ public class B1 : MonoBehaviour
 
 		// The mirror of B3: blue at 0 shows the selected state, at 0.5 the idle state.
 		if(ub==true){
-			float alpha1=0;
 			Color selectedColor = guiTexture.color;
-			selectedColor.b=alpha1;
+			selectedColor.b=0;
 			guiTexture.color = selectedColor;
 		}
 
 		if(ub==false){
-			float alpha2=0.5f;
 			Color idleColor = guiTexture.color;
-			idleColor.b=alpha2;
+			idleColor.b=0.5f;
 			guiTexture.color = idleColor;
 		}
 

@@ -23,16 +23,14 @@ public class B3 : MonoBehaviour
 		// Blue at 0 shows the selected state, at 0.5 the idle state; the tint is reapplied every
 		// frame.
 		if(uc==true){
-			float alpha1=0;
 			Color selectedColor = guiTexture.color;
-			selectedColor.b=alpha1;
+			selectedColor.b=0;
 			guiTexture.color = selectedColor;
 		}
 
 		if(uc==false){
-			float alpha2=0.5f;
 			Color idleColor = guiTexture.color;
-			idleColor.b=alpha2;
+			idleColor.b=0.5f;
 			guiTexture.color = idleColor;
 		}
 

@@ -20,20 +20,12 @@ public class Blob : MonoBehaviour
 
     public virtual void Update()
     {
-        float ballX = ball.transform.position.x;
         Vector3 positionX = myTransform.position;
-        float ballZ;
-        Vector3 positionZ;
-        float newX;
         // The x and z are written in two separate steps. The y value is never changed.
-        positionX.x = newX = ballX;
-        Vector3 updatedX;
-        myTransform.position = updatedX = positionX;
-        ballZ = ball.transform.position.z;
-        positionZ = myTransform.position;
-        float newZ;
-        positionZ.z = newZ = ballZ;
-        Vector3 updatedZ;
-        myTransform.position = updatedZ = positionZ;
+        positionX.x = ball.transform.position.x;
+        myTransform.position = positionX;
+        Vector3 positionZ = myTransform.position;
+        positionZ.z = ball.transform.position.z;
+        myTransform.position = positionZ;
     }
 }

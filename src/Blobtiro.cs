@@ -19,11 +19,8 @@ public class Blobtiro : MonoBehaviour
     {
         // Whatever code sets posizione, its y is overwritten on the same frame.
         myTransform.position = posizione;
-        float height = 74.04f;
         Vector3 position = myTransform.position;
-        float newY;
-        position.y = newY = height;
-        Vector3 updated;
-        myTransform.position = updated = position;
+        position.y = 74.04f;
+        myTransform.position = position;
     }
 }

@@ -49,7 +49,6 @@ public class Go : MonoBehaviour {
 		//Menu is working properly and the player has select tournament mode
 		if(fadingin == true) {
 			
-			var a = 0;
 			Color c;
 			
 			//dissolve slowly go button and buttons for serve selection
@@ -59,8 +58,7 @@ public class Go : MonoBehaviour {
 			c = GameObject.Find("Offar").guiTexture.color; c.a -= Time.deltaTime/2; GameObject.Find("Offar").guiTexture.color = c;
 			c = GameObject.Find("Onas").guiTexture.color; c.a -= Time.deltaTime/2; GameObject.Find("Onas").guiTexture.color = c;
 			c = GameObject.Find("Onar").guiTexture.color; c.a -= Time.deltaTime/2; GameObject.Find("Onar").guiTexture.color = c;
-			// a is the int 0, so the blue channel becomes 0.
-			c = guiTexture.color; c.b = a; guiTexture.color = c;				//set blue color = 0
+			c = guiTexture.color; c.b = 0; guiTexture.color = c;				//set blue color = 0
 			
 			// Only Automatics is checked; all buttons start from the same alpha so they reach zero
 			// together.
@@ -88,11 +86,10 @@ public class Go : MonoBehaviour {
 		//Menu is not working correctly and the player has select tournament mode
 		if(fadingout == true) {
 			
-			var a = 0.5f;
 			Color c;
 			
 			// Blue goes back to 0.5, undoing the zero set during the fade in.
-			c = guiTexture.color; c.b = a; guiTexture.color = c;			//set blue color = 0.5f
+			c = guiTexture.color; c.b = 0.5f; guiTexture.color = c;			//set blue color = 0.5f
 			
 			//enable every guitexture
 			GameObject.Find("Automatics").guiTexture.enabled = true;
