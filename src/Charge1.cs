@@ -298,7 +298,7 @@ public class Charge1 : MonoBehaviour
 		// so Tt = 1.8 × 50 = 90 steps, which is 1.8 s in the air.
 		float stepsNeeded = Mathf.Ceil(1 / timeStep);
 		
-		float PhysicsFramesInAirtoset=1.8f;
+		float secondsInAir=1.8f;
 		
 			
 		Vector3 impact=new Vector3(GameObject.FindWithTag("Player2").transform.position.x+(-(JoystickCircle.outputXY.x*2)), 74, 2166);
@@ -306,7 +306,7 @@ public class Charge1 : MonoBehaviour
 		AIpl.posizionepassaggio = impact ;
 		
 		Vector3 gravity1 = Physics.gravity;
-		float Tt = PhysicsFramesInAirtoset * stepsNeeded;
+		float Tt = secondsInAir * stepsNeeded;
 		Vector3 gTt2 = timeStep * timeStep * gravity1;
 		Vector3 startPos = ( Vector3 ) startingPosition;
 		AIpl.posizionerimbalzo = impact;
@@ -325,7 +325,7 @@ public class Charge1 : MonoBehaviour
 		float timeStep = Time.fixedDeltaTime;
 		float stepsNeeded = Mathf.Ceil(1 / timeStep);
 		
-		float PhysicsFramesInAirtoset=1.8f;
+		float secondsInAir=1.8f;
 		
 			
 		Vector3 impact=new Vector3(GameObject.FindWithTag("Player2").transform.position.x+(-(JoystickCircle.outputXY.x*2)), 74, 2164);
@@ -334,7 +334,7 @@ public class Charge1 : MonoBehaviour
 		AIpl.posizionepassaggio = impact ;
 		
 		Vector3 gravity1 = Physics.gravity;
-		float Tt = PhysicsFramesInAirtoset * stepsNeeded;
+		float Tt = secondsInAir * stepsNeeded;
 		Vector3 gTt2 = timeStep * timeStep * gravity1;
 		Vector3 startPos = ( Vector3 ) startingPosition;
 		AIpl.posizionerimbalzo = impact;
@@ -352,9 +352,9 @@ public class Charge1 : MonoBehaviour
 		// velocity divides by it.
 		float stepsNeeded = Mathf.Ceil((1.3f-PlayerPrefs.GetFloat("attackpl")) / timeStep);
 		
-		float PhysicsFramesInAirtoset=1f;
+		float secondsInAir=1f;
 		Vector3 Gravity = Physics.gravity;
-		float Tt = PhysicsFramesInAirtoset * stepsNeeded;
+		float Tt = secondsInAir * stepsNeeded;
 		Vector3 gTt2 = timeStep * timeStep * Gravity;
 		
 		// Joystick deflection moves the aim off a fixed court point: x by 4 units and z by 3 units
@@ -379,10 +379,10 @@ public class Charge1 : MonoBehaviour
 		float timeStep = Time.fixedDeltaTime;
 		float stepsNeeded = Mathf.Ceil(1 / timeStep);
 		
-		float PhysicsFramesInAirtoset=1.9f;
+		float secondsInAir=1.9f;
 		
 		Vector3 Gravity = Physics.gravity;
-		float Tt = PhysicsFramesInAirtoset * stepsNeeded;
+		float Tt = secondsInAir * stepsNeeded;
 		Vector3 gTt2 = timeStep * timeStep * Gravity;
 		
 		// A dive has no aiming. The landing spot is jittered by up to one unit on x and z around
@@ -410,10 +410,10 @@ public class Charge1 : MonoBehaviour
 		float timeStep = Time.fixedDeltaTime;
 		float stepsNeeded = Mathf.Ceil(1 / timeStep);
 		
-		float PhysicsFramesInAirtoset=1.3f;
+		float secondsInAir=1.3f;
 		
 		Vector3 Gravity = Physics.gravity;
-		float Tt = PhysicsFramesInAirtoset * stepsNeeded;
+		float Tt = secondsInAir * stepsNeeded;
 		Vector3 gTt2 = timeStep * timeStep * Gravity;
 		
 		// Serve aim uses weaker joystick scaling than the spike, at 3 on x and 1 on z.

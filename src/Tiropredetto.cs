@@ -27,13 +27,13 @@ public class Tiropredetto : MonoBehaviour
 		var lobTime = 1;
 		var g = Physics.gravity;
 		var lobFrames = lobTime * physicsFrameRate;
-		var velocity = dt * dt * g;
+		var displacementGravity = dt * dt * g;
 		Vector3 t = (Vector3) targetPosition;
 		Vector3 pos = (Vector3) startingPosition;
 
 		// Per-step integration gives pos + n*v*dt + g*dt*dt*n(n+1)/2 after n steps; this solves
 		// that for v*dt.
-		var velocityAtOrigin = (pos + (lobFrames * lobFrames + lobFrames) * velocity / 2 - t) * -1 / lobFrames;
+		var velocityAtOrigin = (pos + (lobFrames * lobFrames + lobFrames) * displacementGravity / 2 - t) * -1 / lobFrames;
 		velocityAtOrigin = velocityAtOrigin / dt;
 		
 		return  velocityAtOrigin;

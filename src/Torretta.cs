@@ -48,9 +48,9 @@ float randomHeight = UnityEngine.Random.Range(0.1f, 0.3f);
 float flightDuration = Mathf.Ceil((0.9f + randomHeight) / dt);
 
 Vector3 a = Physics.gravity;
-float speedInMetersPerSecond = 1.1f;
+float lobTime = 1.1f;
 // This is 1.1 times the step count. With 55 steps it is 60.5.
-float speedInMetersPerStep = speedInMetersPerSecond * flightDuration;
+float lobFrames = lobTime * flightDuration;
 Vector3 displacementGravity = dt * dt * a;
 // The landing x is spread by up to 2.5 units either side of the target. The y and z stay on the
 // target.
@@ -61,7 +61,7 @@ Vector3 targetPositionOffset = new Vector3(x, y,obiettivotiro.position.z);
 Vector3 x0 = (Vector3)startingPosition;
 // Charge1 reads this as the spot where the ball will bounce, so it must be set for every shot.
 Charge1.posizionerimbalzo = targetPositionOffset;
-Vector3 v0 = (x0 + (speedInMetersPerStep * speedInMetersPerStep + speedInMetersPerStep) * displacementGravity / 2f - targetPositionOffset) * -1 / speedInMetersPerStep;
+Vector3 v0 = (x0 + (lobFrames * lobFrames + lobFrames) * displacementGravity / 2f - targetPositionOffset) * -1 / lobFrames;
 // Dividing by dt turns the per-step displacement into metres per second for Rigidbody.velocity.
 v0 = v0 / dt;
 return v0;
