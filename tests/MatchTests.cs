@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J16 to J20: a single-player match.</summary>
+/// <summary>A single-player match.</summary>
 public class MatchTests : GameTest
 {
     /// <summary>The scoreboard with its winner screens off and its score stopped, and the Home button.</summary>
@@ -53,7 +53,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J16_ABallInZeroScoresOnceCheersAndReloadsTheServe()
+    public void ABallInZeroScoresOnceCheersAndReloadsTheServe()
     {
         var ball = Court(Scoreboard());
         Enter("In0", ball);
@@ -69,7 +69,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J16_ZoneOneAndOutsScoreForTheirSideAndOnlyTheBallCounts()
+    public void ZoneOneAndOutsScoreForTheirSideAndOnlyTheBallCounts()
     {
         var ball = Court(Scoreboard());
         Enter("In1", Add<Collider>("Racquet"));
@@ -104,7 +104,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J16_NoReloadOnceTheMatchIsWon()
+    public void NoReloadOnceTheMatchIsWon()
     {
         var board = Scoreboard();
         var ball = Court(board);
@@ -145,7 +145,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J17_TheScoreboardStartsAndASetWonEndsAOneSetMatchOnAFreshProfile()
+    public void TheScoreboardStartsAndASetWonEndsAOneSetMatchOnAFreshProfile()
     {
         PlayerPrefs.SetString("teampl", "1brasil");
         PlayerPrefs.SetString("teamop", "2croatia");
@@ -173,7 +173,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J17_ExhibitionReadsItsOwnKeys()
+    public void ExhibitionReadsItsOwnKeys()
     {
         Exhibition.exhibition = true;
         PlayerPrefs.SetString("teamplexh", "7germany");
@@ -187,7 +187,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J17_SetsAreWonByTwoFromTwentyOneAndTheThirdFromFifteen()
+    public void SetsAreWonByTwoFromTwentyOneAndTheThirdFromFifteen()
     {
         Labelsets.sets = 3;
         var score = ScoreScene();
@@ -218,7 +218,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J17_ASecondSetWonTwentyOneNineteenCountsOnce()
+    public void ASecondSetWonTwentyOneNineteenCountsOnce()
     {
         Labelsets.sets = 3;
         Score.set01 = false;
@@ -233,7 +233,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J18_ALostMatchResetsTheRoundAndGoesBackToTheMenu()
+    public void ALostMatchResetsTheRoundAndGoesBackToTheMenu()
     {
         Italian();
         Worldcup.round = 3;
@@ -254,7 +254,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J18_AWonMatchMovesTheTourOnOrEndsTheExhibition()
+    public void AWonMatchMovesTheTourOnOrEndsTheExhibition()
     {
         (bool exhibition, int round, int saved, string scene)[] wins =
             { (false, 2, 3, "Tennis Schedule"), (false, 4, 5, "Tennis Victory"), (true, 2, 0, "Tennis Menu") };
@@ -275,7 +275,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J18_AfterAWonOrLostTourMatchTheNextMatchStartsAtNil()
+    public void AfterAWonOrLostTourMatchTheNextMatchStartsAtNil()
     {
         foreach (var (computer, player, scene) in new[] { (12, 21, "Tennis Schedule"), (21, 12, "Tennis Menu") })
         {
@@ -296,7 +296,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J18_TheVictoryScreenReturnsToTheMenuOutsideAnExhibition()
+    public void TheVictoryScreenReturnsToTheMenuOutsideAnExhibition()
     {
         Exhibition.exhibition = true;
         Worldcup.round = 5;
@@ -320,7 +320,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J19_BackResetsTheMatchRemovesTheZonesAndFadesToTheMenu()
+    public void BackResetsTheMatchRemovesTheZonesAndFadesToTheMenu()
     {
         var board = Scoreboard();
         Court(board);
@@ -353,7 +353,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J20_AClickWhilePausedCyclesTheView()
+    public void AClickWhilePausedCyclesTheView()
     {
         PlayerPrefs.SetInt("Camera", 1);
         Outfit.outfit = 4;
@@ -401,7 +401,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J20_TheIntroPlaysUntilATapThenHandsOverControl()
+    public void TheIntroPlaysUntilATapThenHandsOverControl()
     {
         Joystick1.pressed = true;
         var intro = Intro();
@@ -430,7 +430,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J20_TheIntroEndsWithItsClipsAndIsSkippedOnceSeen()
+    public void TheIntroEndsWithItsClipsAndIsSkippedOnceSeen()
     {
         var intro = Intro();
         Host.Frame();
@@ -450,7 +450,7 @@ public class MatchTests : GameTest
     }
 
     [Fact]
-    public void J20_TheLookScriptsTurnTowardTheBall()
+    public void TheLookScriptsTurnTowardTheBall()
     {
         Ball().transform.position = new Vector3(10, 5, 0);
         var lookers = new[] { typeof(Look1), typeof(Look2), typeof(Look3), typeof(Look4) }.Select(t => Tagged(t.Name, t).transform).ToArray();

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1 to J5: menus and navigation.</summary>
+/// <summary>Menus and navigation.</summary>
 public class MenuTests : GameTest
 {
     static readonly string[] StartMenu = { "Automatics", "Go", "Offas", "Offar", "Onas", "Onar" };
@@ -18,7 +18,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J1_TapOnGoFadesTheStartMenuAndLoadsTheTour()
+    public void TapOnGoFadesTheStartMenuAndLoadsTheTour()
     {
         var menu = StartMenuScene();
         var loading = GameObject.Find("Loading").guiTexture;
@@ -38,7 +38,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J1_ExhibitionLoadsTheRoundAndFadingOutBringsTheMenuBack()
+    public void ExhibitionLoadsTheRoundAndFadingOutBringsTheMenuBack()
     {
         Exhibition.exhibition = true;
         var menu = StartMenuScene();
@@ -59,7 +59,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J1_ATapOffGoOrOnAFadedGoStartsNothing()
+    public void ATapOffGoOrOnAFadedGoStartsNothing()
     {
         var menu = StartMenuScene();
         Host.Touch(OffButton);
@@ -73,7 +73,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J2_MenuTogglesSwitchMusicFadeTheTourMenuAndSelectB3()
+    public void MenuTogglesSwitchMusicFadeTheTourMenuAndSelectB3()
     {
         Exhibition.exhibition = true;
         Button("Arrow", typeof(Arrow));
@@ -112,7 +112,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J2_B1AndB3SwitchTheChoiceAndTheNextMatchPlaysItsSets()
+    public void B1AndB3SwitchTheChoiceAndTheNextMatchPlaysItsSets()
     {
         var b3 = Button("B3", typeof(B3)).guiTexture;
         var b1 = Button("B1", typeof(B1)).guiTexture;
@@ -154,7 +154,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J3_ScreenButtonsShowTheTransitionAndLoadTheirScene()
+    public void ScreenButtonsShowTheTransitionAndLoadTheirScene()
     {
         (Func<GameObject> press, string scene)[] buttons =
         {
@@ -175,7 +175,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J3_FadingButtonsWaitForTheMusicAndTimedButtonsForTheirDelay()
+    public void FadingButtonsWaitForTheMusicAndTimedButtonsForTheirDelay()
     {
         var transition = Transition();
         var button = Add<Arrowopt1>("Arrowopt1");
@@ -204,7 +204,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J3_LocksBlockTheButtonsAndHelpClearsTheControlFlags()
+    public void LocksBlockTheButtonsAndHelpClearsTheControlFlags()
     {
         Continue.fermapulsanti = true;
         Continueexh.fermapulsanti = true;
@@ -238,7 +238,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J4_ContinueStartsTheTourOnceAndContinueexhTheExhibition()
+    public void ContinueStartsTheTourOnceAndContinueexhTheExhibition()
     {
         Exhibition.exhibition = true;
         var go = Add<Continue>("Continue");
@@ -271,7 +271,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J4_EscapeQuits()
+    public void EscapeQuits()
     {
         Add<Continue>("Continue");
         Host.Frame();
@@ -282,7 +282,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J5_TutorialScreensFollowEachOther()
+    public void TutorialScreensFollowEachOther()
     {
         (Type button, string scene)[] screens = { (typeof(Tutorialbutton), "Tennis Help 2"), (typeof(Tutorialbutton2), "Tennis Help 1") };
         foreach (var (type, scene) in screens)
@@ -309,7 +309,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J5_TheFirstFinishSavesTutorialAndGoesToTheModesMenu()
+    public void TheFirstFinishSavesTutorialAndGoesToTheModesMenu()
     {
         FinishTutorial();
         Assert.Equal("Tennis Menu 1 Player", Application.loadedLevelName);
@@ -329,7 +329,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J5_TheBallInTheRestartZoneResetsTheServeAndReloadsTheHelp()
+    public void TheBallInTheRestartZoneResetsTheServeAndReloadsTheHelp()
     {
         var zone = Add<Tutorialriavvio>("Tutorialriavvio");
         Interact.colpita0 = Interact.colpita1 = true;

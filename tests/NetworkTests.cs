@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J23 to J26: multiplayer on the in-process network stand-in.</summary>
+/// <summary>Multiplayer on the in-process network stand-in.</summary>
 public class NetworkTests : GameTest
 {
     static GameObject Prefab(string name, params Type[] components)
@@ -35,7 +35,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J23_HostingStartsARegisteredServerAndAJoiningPlayerOpensTheMatch()
+    public void HostingStartsARegisteredServerAndAJoiningPlayerOpensTheMatch()
     {
         Lobby();
         var start = Add<startserverbutton>("startserverbutton");
@@ -80,7 +80,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J24_JoiningConnectsToTheListedHostAndOpensTheMatch()
+    public void JoiningConnectsToTheListedHostAndOpensTheMatch()
     {
         Lobby();
         var join = Add<connectbutton>("connectbutton");
@@ -111,7 +111,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J25_EachServeLevelPlacesTheBallAndPlayersForItsServer()
+    public void EachServeLevelPlacesTheBallAndPlayersForItsServer()
     {
         var connect = Lobby();
         Network.InitializeServer(1, 25000, false);
@@ -140,7 +140,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J25_TheClientPlacesItsPlayerForItsServesAndOnTheFirstServeOnly()
+    public void TheClientPlacesItsPlayerForItsServesAndOnTheFirstServeOnly()
     {
         var connect = Lobby();
         Joins();
@@ -162,7 +162,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J25_SpawningMovingSyncingHidingAndCleaningUpLeavers()
+    public void SpawningMovingSyncingHidingAndCleaningUpLeavers()
     {
         var spawner = Add<Tutorial_2B_Spawnscript>("Spawnscript");
         spawner.playerPrefab0 = Prefab("Player0m", typeof(Tutorial_2B_Playerscript)).transform;
@@ -226,7 +226,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J26_OnlyTheServerCountsABounceAndStopEndsTheRally()
+    public void OnlyTheServerCountsABounceAndStopEndsTheRally()
     {
         OnlineCourt();
         var zone = GameObject.FindWithTag("In0");
@@ -257,7 +257,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J26_AfterAnOutTheServeLevelReloadsWithoutTheBackButton()
+    public void AfterAnOutTheServeLevelReloadsWithoutTheBackButton()
     {
         foreach (var (serve, scene) in new[] { (true, "Round Multiplayer Serve1"), (false, "Round Multiplayer Serve0") })
         {
@@ -272,7 +272,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J26_PauseSwitchesTheViewAndTheLookScriptsFindTheBall()
+    public void PauseSwitchesTheViewAndTheLookScriptsFindTheBall()
     {
         Network.InitializeServer(1, 25000, false);
         var player = Tagged("Player1m(Clone)", typeof(Lookmulti));
@@ -307,7 +307,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J26_AWinnerStopsTheScoreThenLeavesTheMatch()
+    public void AWinnerStopsTheScoreThenLeavesTheMatch()
     {
         foreach (var winner in new[] { typeof(Winnerm0), typeof(Winnerm1) })
         {
@@ -332,7 +332,7 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
-    public void J26_LeavingByBackOrTheArrows()
+    public void LeavingByBackOrTheArrows()
     {
         var connect = Lobby();
         Network.InitializeServer(1, 25000, false);

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J21 and J22: the rally.</summary>
+/// <summary>The rally.</summary>
 public class RallyTests : GameTest
 {
     static int Steps(float seconds) => (int)Math.Round(seconds / Time.fixedDeltaTime);
@@ -31,7 +31,7 @@ public class RallyTests : GameTest
     static CharacterController Controller(Charge1 c) => c.GetComponent<CharacterController>();
 
     [Fact]
-    public void J21_TheServeTossesThenAimsByTheJoystickAndHandsTheBallOver()
+    public void TheServeTossesThenAimsByTheJoystickAndHandsTheBallOver()
     {
         foreach (var stick in new[] { new Vector2(0, 0), new Vector2(0.5f, -1) })
         {
@@ -95,7 +95,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J21_EachShotHitsOnceAndLandsWhereItSays()
+    public void EachShotHitsOnceAndLandsWhereItSays()
     {
         var bump = Shot(0, c => new Vector3(1946 + 2, 74, 2166), 1.8f, true);
         Assert.True(bump.male1.animation.IsPlaying("bump2"));
@@ -126,7 +126,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J21_NoShotWithoutASelectionOrWhileMoving()
+    public void NoShotWithoutASelectionOrWhileMoving()
     {
         var charge = Player("Tennis Single Serve0p");
         Host.Frame();
@@ -146,7 +146,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J21_TheBallMachineFiresAtItsTargetAndTheMarkersFollow()
+    public void TheBallMachineFiresAtItsTargetAndTheMarkersFollow()
     {
         var ball = Ball();
         ball.transform.position = new Vector3(1945, 76, 2150);
@@ -187,7 +187,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J21_TargetsBouncesAndTheCrowdReactToTheBall()
+    public void TargetsBouncesAndTheCrowdReactToTheBall()
     {
         var ball = Ball();
         var target = Add<Bersaglio>("Bersaglio", typeof(ParticleSystem), typeof(AudioSource));
@@ -259,7 +259,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J22_TheNearerComputerPlayerRunsToTheBounceAndTheOtherWaits()
+    public void TheNearerComputerPlayerRunsToTheBounceAndTheOtherWaits()
     {
         var bounce = new Vector3(1946, 74, 2163);
         var ai1 = Computer(new Vector3(1946, 75, 2160), new Vector3(1952, 75, 2150));
@@ -305,7 +305,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J22_AI1BumpsToAIWhoSetsForAI1sSpikeOverTheNet()
+    public void AI1BumpsToAIWhoSetsForAI1sSpikeOverTheNet()
     {
         var ai1 = Computer(new Vector3(1945, 75, 2160), new Vector3(1947, 75, 2157));
         Bounces(new Vector3(1945, 74, 2160));
@@ -324,7 +324,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J22_AServeNearerAIIsBumpedByAISetByAI1AndSpikedByAI()
+    public void AServeNearerAIIsBumpedByAISetByAI1AndSpikedByAI()
     {
         var ai1 = Computer(new Vector3(1943, 75, 2157), new Vector3(1947, 75, 2157));
         var ai = Partner();
@@ -371,7 +371,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J22_TheTeammateTakesTheBallOnlyWhenNearerThanThePlayer()
+    public void TheTeammateTakesTheBallOnlyWhenNearerThanThePlayer()
     {
         var bounce = new Vector3(1944, 74, 2168);
         var aipl = Teammate(new Vector3(1947, 75, 2166), new Vector3(1944, 75, 2168));
@@ -401,7 +401,7 @@ public class RallyTests : GameTest
     }
 
     [Fact]
-    public void J22_TheTeammatesSpikeTakesThePlayersControlsAndGivesThemBack()
+    public void TheTeammatesSpikeTakesThePlayersControlsAndGivesThemBack()
     {
         JoystickCircle.outputXY = new Vector2(1, 0);
         PlayerPrefs.SetFloat("attackpl", 0.3f);

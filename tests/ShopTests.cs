@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J13 to J15: ability points, data reset and the shop.</summary>
+/// <summary>Ability points, data reset and the shop.</summary>
 public class ShopTests : GameTest
 {
     static (Accuracyplus plus, Accuracyless less, UISprite bar, UILabel points) AbilityScreen()
@@ -18,7 +18,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void J13_SavedPointsLoadAndTheButtonsSpendAndRefundThem()
+    public void SavedPointsLoadAndTheButtonsSpendAndRefundThem()
     {
         PlayerPrefs.SetInt("AP", 3);
         PlayerPrefs.SetInt("APmax", 5);
@@ -47,7 +47,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void J13_PointsSpentOrRefundedAreLoadedAgainByANewStart()
+    public void PointsSpentOrRefundedAreLoadedAgainByANewStart()
     {
         PlayerPrefs.SetInt("AP", 3);
         var (plus, less, _, _) = AbilityScreen();
@@ -62,7 +62,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void J13_NoPointLeftOrNothingToGiveBackChangesNothing()
+    public void NoPointLeftOrNothingToGiveBackChangesNothing()
     {
         PlayerPrefs.SetInt("AP", 0);
         var (plus, less, bar, points) = AbilityScreen();
@@ -86,7 +86,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void J14_YesResetsTheSavedData()
+    public void YesResetsTheSavedData()
     {
         foreach (var key in new[] { "Name", "Player", "Outfit", "AP", "APmax", "Accuracy", "Strength", "Speed", "Racpow", "Racacc", "spunta1", "spunta13" })
             PlayerPrefs.SetInt(key, 3);
@@ -114,7 +114,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void J15_AnUnownedRacquetGoesToTheStoreWhichAnswersUnpaid()
+    public void AnUnownedRacquetGoesToTheStoreWhichAnswersUnpaid()
     {
         PlayerPrefs.SetInt("Canbuy", 2);
         Racquet.racquet = 3;
@@ -143,7 +143,7 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void J15_WithoutCanbuyTwoOrWithTheTourOwnedNothingIsAsked()
+    public void WithoutCanbuyTwoOrWithTheTourOwnedNothingIsAsked()
     {
         Racquet.racquet = 2;
         Add<UISprite>("buyracquet");

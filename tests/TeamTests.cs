@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J6 to J12: team pick, kits, translated labels, tournaments, tour, world cup, surface.</summary>
+/// <summary>Team pick, kits, translated labels, tournaments, tour, world cup, surface.</summary>
 public class TeamTests : GameTest
 {
     static readonly string[] Teams =
@@ -25,7 +25,7 @@ public class TeamTests : GameTest
     static float Fill(string tag) => GameObject.FindWithTag(tag).GetComponent<UISprite>().fillAmount;
 
     [Fact]
-    public void J6_TheTeamPickShowsAndSavesTheTeamAndTheArrowsWrapAround()
+    public void TheTeamPickShowsAndSavesTheTeamAndTheArrowsWrapAround()
     {
         Bandiera.teampl = 7;
         TeamScreen<Bandiera>("bandierapl", "labelteam");
@@ -49,7 +49,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J6_ExhibitionPicksSpeakItalianAndWrapToo()
+    public void ExhibitionPicksSpeakItalianAndWrapToo()
     {
         Italian();
         Bandierapl.teamplexh = 1;
@@ -78,7 +78,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J7_KitsAndBordersFollowTheSavedTeamTheRoundAndTheTour()
+    public void KitsAndBordersFollowTheSavedTeamTheRoundAndTheTour()
     {
         PlayerPrefs.SetString("teampl", "7germany");
         PlayerPrefs.SetString("teamop", "11japan");
@@ -110,7 +110,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J8_LabelsAreTranslatedOnlyForItalian()
+    public void LabelsAreTranslatedOnlyForItalian()
     {
         var locals = typeof(Score).Assembly.GetTypes().Where(t => t.Name.StartsWith("Local")).ToArray();
         Assert.Equal(28, locals.Length);
@@ -136,7 +136,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J9_ThePickerShowsTheTournamentTurnsTheGlobeAndOpensTheTour()
+    public void ThePickerShowsTheTournamentTurnsTheGlobeAndOpensTheTour()
     {
         Tournament.torneo = 3;
         var picker = Picker();
@@ -160,7 +160,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J9_ArrowsWrapAndPanelsSwap()
+    public void ArrowsWrapAndPanelsSwap()
     {
         Tournament.torneo = 13;
         Picker();
@@ -198,7 +198,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J9_WonTournamentsAndLockedFinalsDoNotOpen()
+    public void WonTournamentsAndLockedFinalsDoNotOpen()
     {
         WinTheFinal(5);
         Tournament.torneo = 5;
@@ -241,7 +241,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J10_TheTourScreenShowsTheTournamentAndLoadsTheRound()
+    public void TheTourScreenShowsTheTournamentAndLoadsTheRound()
     {
         PlayerPrefs.SetInt("Tour", 9);
         PlayerPrefs.SetInt("Rank", 42);
@@ -258,7 +258,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J10_APastTourWrapsToTheFirstAndTheFinalsWaitLonger()
+    public void APastTourWrapsToTheFirstAndTheFinalsWaitLonger()
     {
         PlayerPrefs.SetInt("Tour", 14);
         PlayerPrefs.SetInt("Rank", 3);
@@ -293,7 +293,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J11_TheFirstRoundDrawsSixteenTeamsAndSetsThePlayersOpponent()
+    public void TheFirstRoundDrawsSixteenTeamsAndSetsThePlayersOpponent()
     {
         // A past cup's final stays saved; two different ones, so one of them is not this draw's pair.
         foreach (var pastOpponent in new[] { "15usa", "16russia" })
@@ -317,7 +317,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J11_LaterRoundsKeepThePlayersTeamAndFlipACoinForTheOthers()
+    public void LaterRoundsKeepThePlayersTeamAndFlipACoinForTheOthers()
     {
         PlayerPrefs.SetString("teampl", "7germany");
         for (int i = 0; i < 16; i++) PlayerPrefs.SetString("Team" + (i + 1), Teams[i]);
@@ -353,7 +353,7 @@ public class TeamTests : GameTest
     }
 
     [Fact]
-    public void J12_ASurfacePickSetsExactlyItsFlagAndGoesOnByMode()
+    public void ASurfacePickSetsExactlyItsFlagAndGoesOnByMode()
     {
         (Type type, Func<bool> flag)[] surfaces = { (typeof(Grass), () => Grass.grass), (typeof(Hardb), () => Hardb.hardb), (typeof(Hardg), () => Hardg.hardg) };
         foreach (var (type, flag) in surfaces)
