@@ -8,14 +8,22 @@ public class Back : MonoBehaviour
 	public AsyncOperation op;
 	public GameObject EMTransition;
 
-	public IEnumerator OnClick ()
+	/// <summary>
+	/// Scores, sets and serve back to a new match's values, because these statics would otherwise
+	/// carry into the next match.
+	/// </summary>
+	public static void resetmatch ()
 	{
-	
-		// Scores, sets and serve reset before leaving, because these statics would otherwise carry
-		// into the next match.
 		Dentro0.counter0=0;	Dentro1.counter1=0;
 		Score.onservice = true; Score.punto0 = 0; Score.punto1 = 0; Score.setn0 = 0; Score.setn1 = 0;
 		Score.set01 = true; Score.set02 = false; Score.set03 = false;
+	}
+
+	public IEnumerator OnClick ()
+	{
+	
+		// Reset before leaving.
+		resetmatch();
 		// The in and out components are destroyed at once so they record no more points during the
 		// fade.
 		Object.Destroy((Dentro0)GameObject.FindGameObjectWithTag("In0").GetComponent(typeof(Dentro0)));

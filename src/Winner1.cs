@@ -23,9 +23,7 @@ public class Winner1 : MonoBehaviour {
      	yield return new WaitForSeconds (2);
      	
      	// The match statics are reset as Back resets them, so the next match starts at 0-0.
-     	Dentro0.counter0=0;	Dentro1.counter1=0;
-     	Score.onservice = true; Score.punto0 = 0; Score.punto1 = 0; Score.setn0 = 0; Score.setn1 = 0;
-     	Score.set01 = true; Score.set02 = false; Score.set03 = false;
+     	Back.resetmatch();
      	
      	if (! Exhibition.exhibition) {
      	
